@@ -1,0 +1,12 @@
+using Spectrophotometer.CmdType;
+using Spectrophotometer.Entitys;
+
+namespace Spectrophotometer.Cmd {
+    public abstract class SendPaddleSwitch : CmdBool {
+        /// <summary>
+        /// This uses a 1-second timeout.
+        /// </summary>
+        internal override int Timeout { get; set; } = 1000;
+        protected SendPaddleSwitch(DeviceInfo info) : base(info) { }
+    }
+}

@@ -1,0 +1,59 @@
+using System.Collections.Generic;
+using Spectrophotometer.Cmd.GlossCmd;
+using Spectrophotometer.Entitys;
+using Spectrophotometer.Models.Tools;
+
+namespace Spectrophotometer.SerialPorts.PCmd.PGlossCmd
+{
+    /// <summary>
+    /// 读取相应类别标样的数量
+    /// </summary>
+    public class PReadStandardsCount : ReadStandardsCount
+    {
+        public PReadStandardsCount(DeviceInfo info) : base(info)
+        {
+        }
+
+        /// <summary>
+        /// 接收数据包长度
+        /// </summary>
+        internal override int ReceiveLength => 38;
+
+        /// <summary>
+        /// 发送数据包长度
+        /// </summary>
+        internal override int SendLength => 38;
+
+        /// <summary>
+        /// 数据包检查
+        /// </summary>
+        /// <param name="buf"></param>
+        /// <returns></returns>
+        internal override bool Check(List<byte> buf)
+        {
+            // Command 0x03 0x00 returns the number of standards.
+            return buf.Count >= ReceiveLength && buf[0] == 0xAA && buf[1] == 0x03 && buf[2] == 0x00;
+        }
+
+        /// <summary>
+        /// 数据包处理
+        /// </summary>
+        /// <param name="buf"></param>
+        internal override void Handle(byte[] buf)
+        {
+            // The count is the single byte at offset 3.
+            Result = buf[3];
+        }
+
+        internal override void InitPackages()
+        {
+            var buf = new byte[SendLength];
+            buf[0] = 0xAA;
+            buf[1] = 0x03;
+            buf[2] = 0x00;
+            buf[SendLength - 2] = 0xFF;
+            buf[SendLength - 1] = CmdHelper.Sum(buf);
+            SendPackages.Add(buf);
+        }
+    }
+}
