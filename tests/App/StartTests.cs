@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Reflection;
 using System.Threading;
@@ -66,6 +67,27 @@ namespace Tests.App
                     Assert.True(main.UiState.DeviceConnected);
                     Assert.Equal(serial, main.UiState.SerialNumber);
                     Assert.Equal("MC-12", main.UiState.DeviceModel);
+
+                    // A standard in the grid scrolled sideways, then the settings' 保存并关闭 sets the
+                    // displayed parameters anew: the grid rebuilds its columns and the window stays.
+                    main.MeasureTarget();
+                    while ((main.IsHandle || main.UiState.TargetDataTable.Rows.Count == 0) && clock.Elapsed.TotalSeconds < 120)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(50);
+                    }
+                    var grid = (DataGridView)typeof(FormMain).GetField("gridControlTarget", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    grid.CurrentCell = grid.Rows[0].Cells[grid.Columns.Count - 1];
+                    Application.DoEvents();
+                    Assert.True(grid.HorizontalScrollingOffset > 0);
+                    AppConfig.Instance.MeasureParams.Value = new List<Param>(AppConfig.Instance.MeasureParams.Value);
+                    for (var i = 0; i < 10; i++)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(50);
+                    }
+                    Assert.True(form.Visible);
+                    Assert.Equal(main.UiState.TargetDataTable.Rows.Count, grid.Rows.Count);
                 }
                 finally
                 {

@@ -315,6 +315,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 // Fill mode only once there are columns (the WinForms grid fails to paint none in it).
                 grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
+                // Back to the first column before the columns go: Mono's grid scrolls only as its current
+                // cell moves, and painted from its old scroll position past the new columns.
+                if (grid.Rows.Count > 0 && grid.Columns.Count > 0)
+                    grid.CurrentCell = grid.Rows[0].Cells[0];
                 grid.Columns.Clear();
                 grid.ReadOnly = false;
                 grid.MultiSelect = OptionsSelection.MultiSelect;
