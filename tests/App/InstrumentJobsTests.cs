@@ -193,6 +193,11 @@ namespace Tests.App
                     var detail = main.UiState.DataDetailDataTable.AsEnumerable().Single(r => r.Field<string>(0).EndsWith("-dE*00"));
                     Assert.Equal(row.Field<string>("dE*00"), detail.Field<string>(3));
                     Assert.NotEqual(row.Field<string>("dE*ab"), detail.Field<string>(3));
+                    // The dL* row shows the limits of the set that judged it: dE*00's, not dE*ab's.
+                    var limits = AppConfig.Instance.Tolerance.Value.de00.L;
+                    var dL = main.UiState.DataDetailDataTable.AsEnumerable().Single(r => r.Field<string>(0).EndsWith("-dL*"));
+                    Assert.Equal($"{limits.Lower},{limits.Upper}", dL.Field<string>(4));
+                    Assert.NotEqual(AppConfig.Instance.Tolerance.Value.deab.L.Upper, limits.Upper);
                     Assert.Empty(messages);
                 }
                 finally

@@ -78,11 +78,16 @@ namespace Multi_angle_spectrophotometer.UI
                         var sample_pf_da = sample_data_row.Field<String>("P/F da*");
                         var sample_pf_db = sample_data_row.Field<String>("P/F db*");
 
-                        // Tolerance cells for dL*, da* and db* are written as "lower,upper". The
+                        // Tolerance cells for dL*, da* and db* are written as "lower,upper", from the
+                        // chosen formula's set that judged them (Tool/DataHandle.cs). The
                         // total-difference rows show only the upper limit.
-                        data_table.Rows.Add(view_angle + "-dL*", target_L, sample_L, sample_dL, $"{tolerance.deab.L.Lower},{tolerance.deab.L.Upper}", sample_pf_dL);
-                        data_table.Rows.Add(view_angle + "-da*", target_a, sample_a, sample_da, $"{tolerance.deab.a.Lower},{tolerance.deab.a.Upper}", sample_pf_da);
-                        data_table.Rows.Add(view_angle + "-db*", target_b, sample_b, sample_db, $"{tolerance.deab.b.Lower},{tolerance.deab.b.Upper}", sample_pf_db);
+                        var components = colorDifferenceFormula == EnumColorDifference.dEch ? tolerance.dech
+                            : colorDifferenceFormula == EnumColorDifference.dE94 ? tolerance.de94
+                            : colorDifferenceFormula == EnumColorDifference.dE00 ? tolerance.de00
+                            : colorDifferenceFormula == EnumColorDifference.dEcmc ? tolerance.decmc : tolerance.deab;
+                        data_table.Rows.Add(view_angle + "-dL*", target_L, sample_L, sample_dL, $"{components.L.Lower},{components.L.Upper}", sample_pf_dL);
+                        data_table.Rows.Add(view_angle + "-da*", target_a, sample_a, sample_da, $"{components.a.Lower},{components.a.Upper}", sample_pf_da);
+                        data_table.Rows.Add(view_angle + "-db*", target_b, sample_b, sample_db, $"{components.b.Lower},{components.b.Upper}", sample_pf_db);
 
                         // Only the formula chosen in the configuration gets a row: its value, its
                         // tolerance and its pass/fail, each from the column named after it.
