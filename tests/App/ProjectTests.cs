@@ -93,6 +93,10 @@ namespace Tests.App
                 var reopened = Open(path).UiState.Items.Single();
                 Assert.Single(reopened.Samples);
                 Assert.Equal(Rows(item), Rows(reopened));
+
+                // A sample measured into the saved project leaves it needing a save, so 新建工程 and 打开 ask first.
+                viewModel.AddSampleMeasureResult(Flat(42));
+                Assert.True(viewModel.UiState.Project.IsNeedSave);
             }
             finally
             {

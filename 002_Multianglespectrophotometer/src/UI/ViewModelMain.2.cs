@@ -346,6 +346,7 @@ namespace Multi_angle_spectrophotometer.UI
                 DefaultColorDifference);
            
             _samples.Add(sample);
+            UiState.Project.IsNeedSave = true;
             UpdateTreeItemList();
             UiState.SelectTreeItem = UiState.TreeItems.Find(v => v.Id == UiState.SelectItem.Id);
             var samples = GetSamplesForTarget(target);

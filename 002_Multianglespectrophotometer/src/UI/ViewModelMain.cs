@@ -399,6 +399,7 @@ namespace Multi_angle_spectrophotometer.UI
                 Name = name,
             };
             UiState.Items.Add(item);
+            UiState.Project.IsNeedSave = true;
             // Assigning a new list goes through the Items setter, and its change handler updates
             // the number generator.
             UiState.Items = new List<Item>(UiState.Items);
@@ -421,6 +422,7 @@ namespace Multi_angle_spectrophotometer.UI
             if (findIndex != -1)
             {
                 UiState.Items.RemoveAt(findIndex);
+                UiState.Project.IsNeedSave = true;
                 UiState.Items = new List<Item>(UiState.Items);
                 // After removal, the item that shifted into the removed slot is selected. When the
                 // last item was removed, the new last item is selected instead.
@@ -447,6 +449,7 @@ namespace Multi_angle_spectrophotometer.UI
             var cachedItem = UiState.SelectItem;
             // The name must also be set on the list entry itself, since SelectItem may be a clone.
             UiState.Items.Find(v => v.Id == UiState.SelectItem.Id).Name = name;
+            UiState.Project.IsNeedSave = true;
             UiState.Items = new List<Item>(UiState.Items);
             UiState.SelectItem = cachedItem.Clone();
             UpdateTreeItemList();
