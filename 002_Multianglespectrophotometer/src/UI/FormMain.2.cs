@@ -320,6 +320,7 @@ namespace Multi_angle_spectrophotometer.UI
                 // grid opened it.
                 barLargeButtonItemAsTarget.Visibility = BarItemVisibility.Never;
                 barButtonItemExportCurrentSample.Visibility = BarItemVisibility.Never;
+                barButtonItemExportCurrentStandard.Visibility = BarItemVisibility.Always;
                 isTargetSelect = true;
                 popupMenuTargetSample.ShowPopup(point);
             }
