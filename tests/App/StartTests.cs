@@ -52,18 +52,9 @@ namespace Tests.App
                 {
                     // The scan tries every serial port (2 s each that answers nothing) until one is the instrument.
                     form.Show();
-                    var clock = Stopwatch.StartNew();
-                    while (!main.UiState.DeviceConnected && clock.Elapsed.TotalSeconds < 90)
-                    {
-                        Application.DoEvents();
-                        Thread.Sleep(50);
-                    }
+                    Pump(() => main.UiState.DeviceConnected, 90);
                     // The connect ends with reading the chip's serial number; let it finish.
-                    for (var i = 0; i < 20; i++)
-                    {
-                        Application.DoEvents();
-                        Thread.Sleep(50);
-                    }
+                    Pump(() => false, 1);
                     Assert.True(main.UiState.DeviceConnected);
                     Assert.Equal(serial, main.UiState.SerialNumber);
                     Assert.Equal("MC-12", main.UiState.DeviceModel);
@@ -71,21 +62,13 @@ namespace Tests.App
                     // A standard in the grid scrolled sideways, then the settings' 保存并关闭 sets the
                     // displayed parameters anew: the grid rebuilds its columns and the window stays.
                     main.MeasureTarget();
-                    while ((main.IsHandle || main.UiState.TargetDataTable.Rows.Count == 0) && clock.Elapsed.TotalSeconds < 120)
-                    {
-                        Application.DoEvents();
-                        Thread.Sleep(50);
-                    }
+                    Pump(() => !main.IsHandle && main.UiState.TargetDataTable.Rows.Count > 0, 30);
                     var grid = (DataGridView)typeof(FormMain).GetField("gridControlTarget", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
                     grid.CurrentCell = grid.Rows[0].Cells[grid.Columns.Count - 1];
                     Application.DoEvents();
                     Assert.True(grid.HorizontalScrollingOffset > 0);
                     AppConfig.Instance.MeasureParams.Value = new List<Param>(AppConfig.Instance.MeasureParams.Value);
-                    for (var i = 0; i < 10; i++)
-                    {
-                        Application.DoEvents();
-                        Thread.Sleep(50);
-                    }
+                    Pump(() => false, 0.5);
                     Assert.True(form.Visible);
                     Assert.Equal(main.UiState.TargetDataTable.Rows.Count, grid.Rows.Count);
                 }
@@ -101,6 +84,17 @@ namespace Tests.App
                     SynchronizationContext.SetSynchronizationContext(context);
                     WindowsFormsSynchronizationContext.AutoInstall = true;
                 }
+            }
+        }
+
+        /// <summary>Runs the window's messages until done() holds or the seconds are up.</summary>
+        private static void Pump(Func<bool> done, double seconds)
+        {
+            var clock = Stopwatch.StartNew();
+            while (!done() && clock.Elapsed.TotalSeconds < seconds)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
             }
         }
 
