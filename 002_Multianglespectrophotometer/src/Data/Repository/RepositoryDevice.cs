@@ -333,10 +333,12 @@ namespace Multi_angle_spectrophotometer.Data.Repository
                             if (!success)
                                 return (false, message, null);
 
-                            // On this CO-only path the read result is not checked, so a failed
-                            // read leaves the CO value as returned rather than failing the
-                            // measurement.
+                            // On this CO-only path a failed read fails the measurement, as on the
+                            // other paths.
                             var measureDataCo = await ReadMeasureDataCo();
+                            if (!measureDataCo.Item1)
+                                return (false, measureDataCo.Item2, null);
+
                             measureResult.MeasureCoResult = measureDataCo.Item3;
                         }
                     }
