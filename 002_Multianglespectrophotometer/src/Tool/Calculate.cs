@@ -41,10 +41,10 @@ namespace Multi_angle_spectrophotometer.Tool
             for (int i = 0; i < WaveCount; i++)
             {
                 var wave = WaveStart + i * WaveInterval;
-                if (wave >= 360 && wave <= 780)
+                if (wave >= 360 && wave <= 780 && (wave - 360) % 10 == 0)
                 {
-                    // Integer division floors off-grid wavelengths, so with a 5 nm interval 365 nm
-                    // and 370 nm both map to slot 1 and the later one wins.
+                    // Off-grid wavelengths, such as 365 nm with a 5 nm interval, are skipped so
+                    // they cannot overwrite an on-grid slot.
                     Spectrum43[(wave - 360) / 10] = Spectrum[i];
                 }
             }
@@ -205,9 +205,9 @@ namespace Multi_angle_spectrophotometer.Tool
 
         private Dictionary<string, double> ToColorDensityDictionary()
         {
-            // Density receives WaveStart and WaveInterval from the raw measurement, even though
-            // Spectrum43 itself is always on the 360 nm, 10 nm grid.
-            ColorFormula.Density(WaveStart, WaveInterval, Spectrum43,
+            // Density receives the 360 nm start and 10 nm interval of the grid that Spectrum43
+            // is always on.
+            ColorFormula.Density(360, 10, Spectrum43,
                 out double K, out double A_Y, out double A_M, out double A_C, out double T_Y,
                 out double T_M, out double T_C, out double M_Y, out double M_M, out double M_C,
                 out double E_Y, out double E_M, out double E_C);
