@@ -63,5 +63,24 @@ namespace Tests.App
             Assert.Equal("", row15["P/F r45-dEtotal"]);
             Assert.Equal("LED-B1/10°", row15["LightSourceAngle"]);
         }
+
+        // Red with little blue (h 4.16°) and with more blue (h 350.48°): the hue difference goes the short way round.
+        private static MultiangleMeasureResult Purple(float blue) => new MultiangleMeasureResult
+        {
+            Spectrums = { [EnumColorAngle.Angle_45_45] = new SpectrumData { WaveStart = 360, WaveInterval = 10, WaveCount = 43, Spectrums = Enumerable.Range(0, 43).Select(i => i < 12 ? blue : i < 24 ? 30f : 60f).ToList() } }
+        };
+
+        [Fact]
+        public void HueDifferenceAcrossZeroDegreesAndDensityOfARecordReadFromTheInstrument()
+        {
+            var target = new Target { MeasureResult = Purple(35) };
+            UseCaseCalcTargetCalculateResults.Invoke(target, D65);
+            Assert.Equal(-13.68, double.Parse(SampleRow(target, new Sample { MeasureResult = Purple(40) }, EnumColorDifference.dEab)["dh"]), 1);
+
+            // The instrument's stored records hold 31 bands from 400 nm; status A yellow (420-490 nm) of 50 % is −log10 0.5.
+            var stored = new Target { MeasureResult = new MultiangleMeasureResult { Spectrums = { [EnumColorAngle.Angle_45_45] = new SpectrumData { WaveStart = 400, WaveInterval = 10, WaveCount = 31, Spectrums = Enumerable.Repeat(50f, 31).ToList() } } } };
+            UseCaseCalcTargetCalculateResults.Invoke(stored, D65);
+            Assert.Equal(0.30, double.Parse(stored.CalculateResults[0].Result[EnumColorAngle.Angle_45_45]["DENSITY(A) Y"]), 2);
+        }
     }
 }

@@ -79,7 +79,7 @@ namespace Multi_angle_spectrophotometer.Tool
                 { "da*", GetDiffValue("a*") },
                 { "db*", GetDiffValue("b*") },
                 { "dC*", GetDiffValue("C*") },
-                { "dh", GetDiffValue("h") },
+                { "dh", (GetDiffValue("h") % 360 + 540) % 360 - 180 },
                 { "dH*", dHab },
                 { "dL'", dL },
                 { "dC'", dC },
