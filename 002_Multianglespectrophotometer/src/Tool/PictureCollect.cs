@@ -88,10 +88,10 @@ namespace Multi_angle_spectrophotometer.Tool
             PointF pf4 = new PointF(PicX + xrectWidth / 2, PicY + yrectWidth);  //终点(下)
             PointF center = new PointF(PicX + xrectWidth / 2, PicY + yrectWidth / 2);
 
-            // With no samples both maxima are 0, which gives the smallest scale of 5. Only the
-            // largest signed value is used here.
-            double max_a = (samples == null || samples.Count == 0) ? 0 : samples.Select(v => v.a_).Max();//最大差值
-            double max_b = (samples == null || samples.Count == 0) ? 0 : samples.Select(v => v.b_).Max();
+            // With no samples both maxima are 0, which gives the smallest scale of 5. The
+            // largest magnitude on each axis is used here.
+            double max_a = (samples == null || samples.Count == 0) ? 0 : samples.Select(v => Math.Abs(v.a_)).Max();//最大差值
+            double max_b = (samples == null || samples.Count == 0) ? 0 : samples.Select(v => Math.Abs(v.b_)).Max();
 
             double maxValue = Math.Max(Math.Abs(max_a), Math.Abs(max_b));
             int maxV;
@@ -116,9 +116,9 @@ namespace Multi_angle_spectrophotometer.Tool
             else
                 maxV = 5;
 
-            // Does the same for the dL* bar, using the absolute value of the largest L difference.
+            // Does the same for the dL* bar, using the largest absolute L difference.
             // maxLV is the value drawn at the top and bottom of the bar.
-            double maxLvalue = (samples == null || samples.Count == 0) ? 0 : Math.Abs(samples.Select(v => v.l_).Max());
+            double maxLvalue = (samples == null || samples.Count == 0) ? 0 : samples.Select(v => Math.Abs(v.l_)).Max();
             int maxLV;
             if (maxLvalue >= 200)
             {
@@ -362,13 +362,12 @@ namespace Multi_angle_spectrophotometer.Tool
                 float wid = (float)xrectWidth / 2;
                 float hei = (float)yrectWidth / 2;
 
-                // The tolerance box uses the same scale as the samples. Here b limits are added
-                // downward without the sign flip that sample points get, so the box is mirrored
-                // about the horizontal axis compared with the points.
+                // The tolerance box uses the same scale as the samples. The b limits get the
+                // same sign flip as the sample points, so +b* points up.
                 float w1 = (float)(aHight / maxV) * wid + PicX + xrectWidth / 2;
                 float w2 = (float)(aLow / maxV) * wid + PicX + xrectWidth / 2;
-                float h1 = (float)(bHight / maxV) * hei + PicY + yrectWidth / 2;
-                float h2 = (float)(bLow / maxV) * hei + PicY + yrectWidth / 2;
+                float h1 = (float)(-bHight / maxV) * hei + PicY + yrectWidth / 2;
+                float h2 = (float)(-bLow / maxV) * hei + PicY + yrectWidth / 2;
                 g.DrawLine(System.Drawing.Pens.Red, w1, h1, w1, h2);
                 g.DrawLine(System.Drawing.Pens.Red, w1, h2, w2, h2);
                 g.DrawLine(System.Drawing.Pens.Red, w2, h2, w2, h1);
@@ -510,9 +509,8 @@ namespace Multi_angle_spectrophotometer.Tool
 
             int rectWidth = 16;//条图宽度
             int interval = 26;//条图距离ab图距离
-            // The L bar's height is length - 2*startY, so it only matches the eight-tenths span
-            // used for the points when startY equals size.
-            rect = new RectangleF(startX + length + interval, startY + size, rectWidth, length - startY * 2);
+            // The L bar's height is eight tenths, matching the span used for the points.
+            rect = new RectangleF(startX + length + interval, startY + size, rectWidth, size * 8);
             g.DrawImage(picL, rect);
 
             SolidBrush brushColor = new SolidBrush(Color.Green);
