@@ -23,7 +23,7 @@ namespace Multi_angle_spectrophotometer.Tool
         /// <returns></returns>
         public static string ToStrTime(this DateTimeOffset dateTimeOffset, TimeSpan timeSpan)
         {
-            return new DateTimeOffset(dateTimeOffset.Date, timeSpan).ToString(FORMAT_TIME);
+            return new DateTimeOffset(dateTimeOffset.Date.Add(timeSpan), dateTimeOffset.Offset).ToString(FORMAT_TIME);
         }
 
         /// <summary>
