@@ -394,9 +394,10 @@ namespace Multi_angle_spectrophotometer.UI
 
         private void ComboBoxEditUnit_SelectedValueChanged(object sender, EventArgs e)
         {
-            var item = comboBoxEditUnit.SelectedItem as ComboBoxItem<EnumFormulaUnit>;
-
-            _viewModel.ChangeFormulaUnit(item.Value);
+            if (comboBoxEditUnit.SelectedItem is ComboBoxItem<EnumFormulaUnit> item)
+            {
+                _viewModel.ChangeFormulaUnit(item.Value);
+            }
         }
 
         private void ComboBoxEditColorSpace_SelectedValueChanged(object sender, EventArgs e)
