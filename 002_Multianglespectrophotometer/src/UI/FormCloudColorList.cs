@@ -181,7 +181,7 @@ namespace Multi_angle_spectrophotometer.UI
 				// sorting and filtering are turned off on the view.
 				var id1 = _viewModel.UiState.DataTable.Rows[e.RowHandle1].Field<string>("Id");
 				var id2 = _viewModel.UiState.DataTable.Rows[e.RowHandle2].Field<string>("Id");
-				e.Merge = id1 == id2 && e.CellValue1 == e.CellValue2;
+				e.Merge = id1 == id2 && object.Equals(e.CellValue1, e.CellValue2);
 				e.Handled = true;
 			}
 			else
@@ -223,7 +223,7 @@ namespace Multi_angle_spectrophotometer.UI
 				{
 					var rowHandleId = view.GetRowCellValue(e.RowHandle, "Id");
 					var traverseRowHandleId = view.GetRowCellValue(view.FocusedRowHandle, "Id");
-					e.Appearance.BackColor = rowHandleId == traverseRowHandleId ? Color.LightBlue : Color.White;
+					e.Appearance.BackColor = object.Equals(rowHandleId, traverseRowHandleId) ? Color.LightBlue : Color.White;
 				}
 			}
 		}
