@@ -216,7 +216,7 @@ namespace Multi_angle_spectrophotometer.UI
                     FormShowHelper.ShowDialog(new FormLocalColorDetail(_viewModel.SelectLocalColor, color =>
                     {
                         // When the detail dialog's action reports true, this form closes as well.
-                        bool isClose = _callOutAsTarget(color);
+                        bool isClose = _callOutAsTarget?.Invoke(color) ?? false;
                         if (isClose)
                         {
                             Close();
@@ -224,7 +224,7 @@ namespace Multi_angle_spectrophotometer.UI
                         return isClose;
                     }, color =>
                     {
-                        bool isClose = _callOutAsSample(color);
+                        bool isClose = _callOutAsSample?.Invoke(color) ?? false;
                         if (isClose)
                         {
                             Close();
@@ -232,7 +232,7 @@ namespace Multi_angle_spectrophotometer.UI
                         return isClose;
                     }, color =>
                     {
-                        bool isClose = _downloadToDevice(color);
+                        bool isClose = _downloadToDevice?.Invoke(color) ?? false;
                         if (isClose)
                         {
                             Close();
@@ -252,7 +252,7 @@ namespace Multi_angle_spectrophotometer.UI
             // cell. Merging depends on adjacent rows, and sorting is disabled in the designer.
             if (e.Column.FieldName == "Name")
             {
-                e.Merge = e.CellValue1 == e.CellValue2;
+                e.Merge = Equals(e.CellValue1, e.CellValue2);
             }
             else
             {
@@ -313,7 +313,7 @@ namespace Multi_angle_spectrophotometer.UI
                 {
                     var currentName = gridView.GetRowCellValue(e.RowHandle, "Name");
                     var focusName = gridView.GetRowCellValue(gridView.FocusedRowHandle, "Name");
-                    e.Appearance.BackColor = currentName == focusName ? Color.LightBlue : Color.White;
+                    e.Appearance.BackColor = Equals(currentName, focusName) ? Color.LightBlue : Color.White;
                 }
             }
         }
