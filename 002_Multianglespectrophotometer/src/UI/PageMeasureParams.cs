@@ -50,6 +50,7 @@ namespace Multi_angle_spectrophotometer.UI
             var item = _form.listBoxControlParams.SelectedItem as string;
             if (item != null) _form.groupControlProperty.Text = "(" + item + ")" + "参数属性".ToMultiLanguage();
             _viewModel.ChangeSelectParam(item);
+            GeneratePropertyItems(_viewModel.UiState.SelectParamProperty.Value);
             _form.listBoxControlDisplay.Items.AddRange(_viewModel.UiState.DisplayParamsItems.Value.ToArray());
             _viewModel.UiState.SelectDisplayParamsItems.Value.Select(v => _viewModel.UiState.DisplayParamsItems.Value.FindIndex(v2 => v == v2)).ForEach(i => { if (i != -1) _form.listBoxControlDisplay.SetSelected(i, true); });
             // Handlers are attached only after the lists are filled and selected, so the
