@@ -97,6 +97,10 @@ namespace Tests.App
                 // A sample measured into the saved project leaves it needing a save, so 新建工程 and 打开 ask first.
                 viewModel.AddSampleMeasureResult(Flat(42));
                 Assert.True(viewModel.UiState.Project.IsNeedSave);
+                // So does a remark written on a sample.
+                Save(viewModel, messages, path);
+                viewModel.ModifySampleRemark("re-measured");
+                Assert.True(viewModel.UiState.Project.IsNeedSave);
             }
             finally
             {

@@ -318,13 +318,13 @@ namespace Multi_angle_spectrophotometer.UI
             var target = GetSelectedTarget();
             var sample = GetSelectedSample();
             var samples = GetSamplesForTarget(target);
-            // The sample branch marks nothing as needing a save and does not refresh the tree;
-            // only the target branch does both.
+            // The sample branch does not refresh the tree; only the target branch does.
             int selectedIndex = UiState.SampleRowSelectedIndex;
             if (sample != null)
             {
                 sample.Remark = remark;
                 sample.CalculateResults.ForEach(v => v.Result.ForEach(v1 => v1.Value["Remark"] = remark));
+                UiState.Project.IsNeedSave = true;
                 UpdateSampleDataTable(target, samples);
                 UiState.SampleRowSelectedIndex = -1;
                 UiState.SampleRowSelectedIndex = selectedIndex;
