@@ -54,7 +54,7 @@ namespace Multi_angle_spectrophotometer.UI
             var measureModePosition = new PointFloat(12.50004f, 23f);
             targetParams.ForEach(v =>
             {
-                if (measureModePosition.Y + 128 > (int)(measureModePosition.Y + 128) / (int)Detail.HeightF * Detail.HeightF)
+                if (measureModePosition.Y + 128 > ((int)measureModePosition.Y / (int)Detail.HeightF + 1) * Detail.HeightF)
                 {
                     if (measureModePosition.Y + 128 > Detail.HeightF)
                         measureModePosition = new PointFloat(measureModePosition.X, measureModePosition.Y + (Detail.HeightF - measureModePosition.Y % Detail.HeightF));
@@ -141,7 +141,7 @@ namespace Multi_angle_spectrophotometer.UI
             measureModePosition = new PointFloat(measureModePosition.X, measureModePosition.Y + labSample.SizeF.Height);
             sampleParams.ForEach(v =>
             {
-                if (measureModePosition.Y + 128 > (int)(measureModePosition.Y + 128) / (int)Detail.HeightF * Detail.HeightF)
+                if (measureModePosition.Y + 128 > ((int)measureModePosition.Y / (int)Detail.HeightF + 1) * Detail.HeightF)
                 {
                     if (measureModePosition.Y + 128 > Detail.HeightF)
                         measureModePosition = new PointFloat(measureModePosition.X, measureModePosition.Y + (Detail.HeightF - measureModePosition.Y % Detail.HeightF));
