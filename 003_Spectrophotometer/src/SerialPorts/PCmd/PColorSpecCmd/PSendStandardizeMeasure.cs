@@ -99,9 +99,9 @@ namespace Spectrophotometer.SerialPorts.PCmd.PColorSpecCmd
                     case 0x07:
                         for (int i = 0; i < 8; i++)
                             Result.SCE_FData[(buf[3] * 8) + i] = BitConverter.ToSingle(buf, 4 + (i * 4));
-                        // Type 0x07 is the last one; after page 7 no further request is queued and
+                        // Type 0x07 is the last one; after page 6 no further request is queued and
                         // the measurement read ends.
-                        if (buf[3] <= 6)
+                        if (buf[3] < 6)
                             InitPackages(0x07, (byte)(buf[3] + 1));
                         break;
                 }
