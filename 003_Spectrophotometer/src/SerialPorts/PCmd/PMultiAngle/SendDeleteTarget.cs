@@ -47,9 +47,8 @@ namespace Spectrophotometer.SerialPorts.PCmd.PMultiAngle
         /// </summary>
         internal override void Handle(byte[] buf)
         {
-            // Success is taken from byte 3, while the error text comes from byte 5. The two are
-            // evaluated separately.
-            this.Success = buf[3] == 0x00;
+            // Success and the error text are both taken from byte 5.
+            this.Success = buf[5] == 0x00;
 
             if (buf[5] == 0x00)
             {
