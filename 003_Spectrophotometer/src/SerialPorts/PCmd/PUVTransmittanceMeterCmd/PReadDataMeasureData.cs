@@ -110,7 +110,7 @@ namespace Spectrophotometer.SerialPorts.PCmd.PUVTransmittanceMeterCmd
                     for (int z = 0; z < measureCount; z++)
                     {
                         //每组数据取1008字节
-                        byte[] dataAll = ReceivedData.Skip(1008 * z).Take(1008).ToArray();
+                        byte[] dataAll = ReceivedData.Skip(1040 * z).Take(1008).ToArray();
 
                         //实际波长起始                 
                         short startWaveLen = BitConverter.ToInt16(dataAll, 2);
