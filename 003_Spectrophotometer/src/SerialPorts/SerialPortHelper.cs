@@ -159,33 +159,39 @@ namespace Spectrophotometer.SerialPorts
             }
 
             waitReply = true;
-            await Task.Run(() =>
+            try
             {
-                // Runs one request/reply exchange per packet. Handle can add packets or clear
-                // IsSend, so the loop ends when the command is done or a step has failed.
-                while (cmd.IsSend && cmd.Success)
+                await Task.Run(() =>
                 {
-                    var data = cmd.SendPackages[cmd.SendIndex];
-                    var responseBytes = SendAndWaitForResponse(cmd, data, cmd.Timeout, cmd.Attempt);
-                    if (responseBytes?.Length >= cmd.ReceiveLength)
+                    // Runs one request/reply exchange per packet. Handle can add packets or clear
+                    // IsSend, so the loop ends when the command is done or a step has failed.
+                    while (cmd.IsSend && cmd.Success)
                     {
+                        var data = cmd.SendPackages[cmd.SendIndex];
+                        var responseBytes = SendAndWaitForResponse(cmd, data, cmd.Timeout, cmd.Attempt);
+                        if (responseBytes?.Length >= cmd.ReceiveLength)
+                        {
 
-                        // The index moves forward before Handle, so a packet that Handle appends
-                        // becomes the next one sent.
-                        cmd.SendIndex++;
-                        cmd.Handle(responseBytes);
+                            // The index moves forward before Handle, so a packet that Handle appends
+                            // becomes the next one sent.
+                            cmd.SendIndex++;
+                            cmd.Handle(responseBytes);
+                        }
+                        else
+                        {
+                            // A short or missing reply ends the loop. The error has already been
+                            // written to cmd by SendAndWaitForResponse.
+                            return;
+                        }
                     }
-                    else
-                    {
-                        // A short or missing reply ends the loop. The error has already been
-                        // written to cmd by SendAndWaitForResponse.
-                        return;
-                    }
-                }
-            });
-            // The flag is not cleared if the task throws, so every later command would be rejected
-            // as Executing.
-            waitReply = false;
+                });
+            }
+            finally
+            {
+                // The flag is cleared even if the task throws, so later commands are not rejected
+                // as Executing.
+                waitReply = false;
+            }
         }
 
         /// <summary>
@@ -234,8 +240,11 @@ namespace Spectrophotometer.SerialPorts
             do
             {
                 // A busy loop with no delay, so it uses a full core while waiting. Check reads the
-                // buffer without taking olock.
-                if (cmd.Check(receiveDatas)) return CropBytes(cmd);
+                // buffer while holding olock.
+                lock (olock)
+                {
+                    if (cmd.Check(receiveDatas)) return CropBytes(cmd);
+                }
 
             } while (stopwatch_WaitForResponse.ElapsedMilliseconds <= timeout);
             stopwatch_WaitForResponse.Stop();
