@@ -380,7 +380,7 @@ namespace Multi_angle_spectrophotometer.UI
                 // light blue and all other rows turn white.
                 var id = gridView.GetRowCellValue(e.RowHandle, "Id");
                 var focusId = gridView.GetRowCellValue(gridView.FocusedRowHandle, "Id");
-                e.Appearance.BackColor = id == focusId ? Color.LightBlue : Color.White;
+                e.Appearance.BackColor = Equals(id, focusId) ? Color.LightBlue : Color.White;
             }
         }
 
@@ -413,7 +413,7 @@ namespace Multi_angle_spectrophotometer.UI
             {
                 var id = gridView.GetRowCellValue(e.RowHandle, "Id");
                 var focusId = gridView.GetRowCellValue(gridView.FocusedRowHandle, "Id");
-                e.Appearance.BackColor = id == focusId ? Color.LightBlue : Color.White;
+                e.Appearance.BackColor = Equals(id, focusId) ? Color.LightBlue : Color.White;
             }
         }
 
@@ -428,7 +428,7 @@ namespace Multi_angle_spectrophotometer.UI
             {
                 var id1 = _viewModel.UiState.TargetDataTable.Rows[e.RowHandle1].Field<string>("Id");
                 var id2 = _viewModel.UiState.TargetDataTable.Rows[e.RowHandle2].Field<string>("Id");
-                e.Merge = id1 == id2 && e.CellValue1 == e.CellValue2;
+                e.Merge = id1 == id2 && Equals(e.CellValue1, e.CellValue2);
                 e.Handled = true;
             }
             else
@@ -444,7 +444,7 @@ namespace Multi_angle_spectrophotometer.UI
             {
                 var id1 = _viewModel.UiState.SampleDataTable.Rows[e.RowHandle1].Field<string>("Id");
                 var id2 = _viewModel.UiState.SampleDataTable.Rows[e.RowHandle2].Field<string>("Id");
-                e.Merge = id1 == id2 && e.CellValue1 == e.CellValue2;
+                e.Merge = id1 == id2 && Equals(e.CellValue1, e.CellValue2);
                 e.Handled = true;
             }
             else
