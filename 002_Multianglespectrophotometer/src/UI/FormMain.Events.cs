@@ -114,8 +114,8 @@ namespace Multi_angle_spectrophotometer.UI
                 }));
             };
             // A single handler dispatches on the changed property's name (SubclassPropertyChanged,
-            // FormMain.5.cs). These strings must match the names the UI state raises, or the change
-            // is ignored without any error.
+            // FormMain.PropertyChanged.cs). These strings must match the names the UI state
+            // raises, or the change is ignored without any error.
             _viewModel.UiState.OnPropertyChanged += (propertyName) =>
             {
                 Invoke(new Action(() => SubclassPropertyChanged(propertyName)));
