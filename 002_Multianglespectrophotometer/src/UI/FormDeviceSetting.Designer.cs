@@ -752,12 +752,12 @@ namespace Multi_angle_spectrophotometer.UI
             ((System.ComponentModel.ISupportInitialize)(this.groupControl9)).BeginInit();
             this.groupControl9.SuspendLayout();
             this.xtraTabPagePrintSetting.SuspendLayout();
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
-            this.InitializeComponentPart6();
-            this.InitializeComponentPart7();
+            this.InitializeSettingsTabs();
+            this.InitializeToleranceAbChCmcTabs();
+            this.InitializeTolerance00And94Tabs();
+            this.InitializeTolerancePCTotalTabs();
+            this.InitializeMeasurePrintTabs();
+            this.EndInitializeComponent();
         }
     }
 }

@@ -7,9 +7,9 @@ namespace Multi_angle_spectrophotometer.UI
 
     public partial class FormDeviceSetting : BaseForm
     {
-        #region Auto-generated Code - Part 7: InitializeComponent Remainder
+        #region Designer generated code
 
-        private void InitializeComponentPart7()
+        private void EndInitializeComponent()
         {
             ((ISupportInitialize)(this.spinEditDeab_c_upper.Properties)).EndInit();
             ((ISupportInitialize)(this.spinEditDeab_c_lower.Properties)).EndInit();

@@ -7,7 +7,7 @@ namespace Multi_angle_spectrophotometer.UI
         /// Ends with EndInit and ResumeLayout for controls on every tab, so call it after their
         /// setup.
         /// </summary>
-        private void InitializeComponentPart6()
+        private void InitializeMeasurePrintTabs()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormDeviceSetting));
             this.labelControl7.Appearance.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;

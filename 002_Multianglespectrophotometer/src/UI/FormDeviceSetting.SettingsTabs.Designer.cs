@@ -2,7 +2,7 @@ namespace Multi_angle_spectrophotometer.UI
 {
     partial class FormDeviceSetting
     {
-        void InitializeComponentPart2()
+        void InitializeSettingsTabs()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormDeviceSetting));
             ((System.ComponentModel.ISupportInitialize)(this.groupControlPrintProperty)).BeginInit();

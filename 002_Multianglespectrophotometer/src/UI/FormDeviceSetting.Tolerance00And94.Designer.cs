@@ -5,7 +5,7 @@ namespace Multi_angle_spectrophotometer.UI
         /// <summary>
         /// Lays out dE*cmc, dE*00 and dE*94 tabs; controls must already exist.
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializeTolerance00And94Tabs()
         {
             this.spinEditDecmc_a_lower.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});

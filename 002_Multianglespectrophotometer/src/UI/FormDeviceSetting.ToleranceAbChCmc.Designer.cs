@@ -9,7 +9,7 @@ namespace Multi_angle_spectrophotometer.UI
         /// Required method for Designer support - do not modify
         /// the contents of this method with the code editor.
         /// </summary>
-        private void InitializeComponentPart3()
+        private void InitializeToleranceAbChCmcTabs()
         {
             this.textEditDeab_less.Size = new System.Drawing.Size(100, 20);
             this.textEditDeab_less.TabIndex = 26;

@@ -9,7 +9,7 @@ namespace Multi_angle_spectrophotometer.UI
 		/// <summary>
 		/// Lays out the dE*P, dE*C and dEtotal tabs; every limit spin editor starts at zero.
 		/// </summary>
-		private void InitializeComponentPart5()
+		private void InitializeTolerancePCTotalTabs()
 		{
 			labelControl58.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
 			((Control)labelControl58).Location = new Point(541, 45);
