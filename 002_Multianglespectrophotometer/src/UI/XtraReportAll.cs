@@ -36,7 +36,7 @@ namespace Multi_angle_spectrophotometer.UI
             // At most ten columns are printed; extra titles and any extra values in a row are
             // ignored. Every row in values must hold at least this many entries, or the cell
             // lookup throws.
-            int num = 10 > colTitles.Length ? colTitles.Length : 10;
+            int columnCount = 10 > colTitles.Length ? colTitles.Length : 10;
             float height = 25f;
             this.InitializeComponent();
             // The company and title labels are hidden when blank, so an empty value prints no
@@ -60,109 +60,105 @@ namespace Multi_angle_spectrophotometer.UI
             this.labReviewer.Text = MultiLanguage.ToMultiLanguage("审核") + "：" + reportInfo.Audit;
             // The test date is the moment the report is built, not a value from reportInfo.
             this.labDate.Text = string.Format("{0}：{1:yyyy-MM-dd}", MultiLanguage.ToMultiLanguage("测试日期"), DateTimeOffset.Now);
-            float num3 = 73.2f;
+            float rowHeight = 73.2f;
             // Rows per block come from the page space left after one header row: (757 - 25) / 73 =
             // 732 / 73 = 10 with integer division, so a block is one 25-unit header plus ten
             // 73.2-unit data rows, 757 units in all.
-            int num4 = ((int) (757f - height)) / ((int) num3);
-            PointFloat @float = new PointFloat(0f, 0f);
-            int num2 = 0;
-            // Only full blocks of num4 rows are laid out here; a row count below num4 skips the
-            // loop and leaves everything to the remainder block. An empty values list adds no
-            // table at all.
-            while (num2 < (values.Count / num4))
+            int rowsPerBlock = ((int) (757f - height)) / ((int) rowHeight);
+            PointFloat position = new PointFloat(0f, 0f);
+            int block = 0;
+            // Only full blocks of rowsPerBlock rows are laid out here; a row count below
+            // rowsPerBlock skips the loop and leaves everything to the remainder block. An empty
+            // values list adds no table at all.
+            while (block < (values.Count / rowsPerBlock))
             {
                 XRTable table1 = new XRTable {
-                    LocationFloat = @float,
+                    LocationFloat = position,
                     SizeF = new System.Drawing.SizeF(786f, height),
                     Padding = new PaddingInfo(2, 2, 0, 0, 96f)
                 };
                 XRTableRow row1 = new XRTableRow {
                     Weight = 1.0
                 };
-                row1.Cells.AddRange(Enumerable.Range(0, num).Select<int, XRTableCell>(delegate (int index) {
-                    XRTableCell cell1 = new XRTableCell {
+                row1.Cells.AddRange(Enumerable.Range(0, columnCount).Select<int, XRTableCell>(delegate (int index) {
+                    return new XRTableCell {
                         Text = colTitles[index],
                         TextAlignment = TextAlignment.MiddleCenter,
                         Borders = BorderSide.All
                     };
-                    return cell1;
                 }).ToArray<XRTableCell>());
                 table1.Controls.Add(row1);
                 this.Detail.Controls.Add(table1);
                 // Tables are stacked by hand, so the cursor must move past the header before the
                 // data table is placed, or the two would overlap.
-                @float = new PointFloat(@float.X, @float.Y + height);
+                position = new PointFloat(position.X, position.Y + height);
                 XRTable table2 = new XRTable {
-                    LocationFloat = @float,
-                    SizeF = new System.Drawing.SizeF(786f, num3 * (1f * num4)),
+                    LocationFloat = position,
+                    SizeF = new System.Drawing.SizeF(786f, rowHeight * rowsPerBlock),
                     Padding = new PaddingInfo(2, 2, 0, 0, 96f)
                 };
-                // Block num2 covers rows num2 * num4 up to, but not including, (num2 + 1) * num4.
+                // Block n covers rows n * rowsPerBlock up to, but not including, (n + 1) * rowsPerBlock.
                 // With ten rows per block, block 2 prints rows 20 to 29.
-                table2.Controls.AddRange(Enumerable.Range((1 * num2) * num4, num4).Select<int, XRTableRow>(delegate (int rowIndex) {
+                table2.Controls.AddRange(Enumerable.Range(block * rowsPerBlock, rowsPerBlock).Select<int, XRTableRow>(delegate (int rowIndex) {
                     XRTableRow dataRow = new XRTableRow {
                         Weight = 1.0
                     };
-                    dataRow.Controls.AddRange(Enumerable.Range(0, num).Select<int, XRTableCell>(delegate (int colIndex) {
-                        XRTableCell cell1 = new XRTableCell {
+                    dataRow.Controls.AddRange(Enumerable.Range(0, columnCount).Select<int, XRTableCell>(delegate (int colIndex) {
+                        return new XRTableCell {
                             Multiline = true,
                             TextAlignment = TextAlignment.MiddleCenter,
                             Weight = 1.0,
                             Borders = BorderSide.All,
                             Text = values[rowIndex][colIndex]
                         };
-                        return cell1;
                     }).ToArray<XRTableCell>());
                     return dataRow;
                 }).ToArray<XRTableRow>());
                 this.Detail.Controls.Add(table2);
                 // The cursor advances by the full data height so the next block's header starts
                 // right under this block.
-                @float = new PointFloat(@float.X, @float.Y + (num3 * num4));
-                num2++;
+                position = new PointFloat(position.X, position.Y + (rowHeight * rowsPerBlock));
+                block++;
             }
             // Leftover rows get their own block with a repeated header. For 23 rows, the loop
             // prints rows 0 to 19 and this block prints rows 20 to 22.
-            if ((values.Count % num4) > 0)
+            if ((values.Count % rowsPerBlock) > 0)
             {
                 XRTable table3 = new XRTable {
-                    LocationFloat = @float,
+                    LocationFloat = position,
                     SizeF = new System.Drawing.SizeF(786f, height),
                     Padding = new PaddingInfo(2, 2, 0, 0, 96f)
                 };
                 XRTableRow row = new XRTableRow {
                     Weight = 1.0
                 };
-                row.Cells.AddRange(Enumerable.Range(0, num).Select<int, XRTableCell>(delegate (int index) {
-                    XRTableCell cell1 = new XRTableCell {
+                row.Cells.AddRange(Enumerable.Range(0, columnCount).Select<int, XRTableCell>(delegate (int index) {
+                    return new XRTableCell {
                         Text = colTitles[index],
                         TextAlignment = TextAlignment.MiddleCenter,
                         Borders = BorderSide.All
                     };
-                    return cell1;
                 }).ToArray<XRTableCell>());
                 table3.Controls.Add(row);
                 this.Detail.Controls.Add(table3);
-                @float = new PointFloat(@float.X, @float.Y + height);
+                position = new PointFloat(position.X, position.Y + height);
                 XRTable table4 = new XRTable {
-                    LocationFloat = @float,
-                    SizeF = new System.Drawing.SizeF(786f, num3 * ((float) (values.Count % num4))),
+                    LocationFloat = position,
+                    SizeF = new System.Drawing.SizeF(786f, rowHeight * (values.Count % rowsPerBlock)),
                     Padding = new PaddingInfo(2, 2, 0, 0, 96f)
                 };
-                table4.Controls.AddRange(Enumerable.Range(values.Count - (values.Count % num4), values.Count % num4).Select<int, XRTableRow>(delegate (int rowIndex) {
+                table4.Controls.AddRange(Enumerable.Range(values.Count - (values.Count % rowsPerBlock), values.Count % rowsPerBlock).Select<int, XRTableRow>(delegate (int rowIndex) {
                     XRTableRow row1 = new XRTableRow {
                         Weight = 1.0
                     };
-                    row1.Controls.AddRange(Enumerable.Range(0, num).Select<int, XRTableCell>(delegate (int colIndex) {
-                        XRTableCell cell1 = new XRTableCell {
+                    row1.Controls.AddRange(Enumerable.Range(0, columnCount).Select<int, XRTableCell>(delegate (int colIndex) {
+                        return new XRTableCell {
                             Multiline = true,
                             TextAlignment = TextAlignment.MiddleCenter,
                             Weight = 1.0,
                             Borders = BorderSide.All,
                             Text = values[rowIndex][colIndex]
                         };
-                        return cell1;
                     }).ToArray<XRTableCell>());
                     return row1;
                 }).ToArray<XRTableRow>());
