@@ -74,7 +74,7 @@ namespace ColorCalculation
 			C = (255 - R) / 255.0;
 			M = (255 - G) / 255.0;
 			Y = (255 - B) / 255.0;
-			K = (double)Math.Min(C, Math.Min(M, Y));
+			K = Math.Min(C, Math.Min(M, Y));
 
 			// Pure black (R = G = B = 0) gives K = 1, and the division below would then be 0/0, so
 			// C, M and Y are set to 0 directly.
@@ -110,8 +110,7 @@ namespace ColorCalculation
 		{
 			// Luma weights are scaled by 1000 and the +500 rounds to the nearest integer; the
 			// maximum 255 * 1000 + 500 still divides back to 255.
-			byte Gray = (Byte)((Red * 299 + Green * 587 + Blue * 114 + 500) / 1000);
-			return Gray;
+			return (Byte)((Red * 299 + Green * 587 + Blue * 114 + 500) / 1000);
 		}
 
 		public void GetSpectrum2LABCH(float[] spectrum, out double L, out double a, out double b, out double C, out double H)

@@ -194,16 +194,16 @@ namespace Multi_angle_spectrophotometer.Tool
             )
             {
                 //dStotal
-                var s15as45sg = (double)Math.Round(sample.MeasureResult.MeasureSgResult.Result15AsN45,2) - Math.Round(target.MeasureResult.MeasureSgResult.Result15AsN45,2);
-                var s15as30sg = (double)Math.Round(sample.MeasureResult.MeasureSgResult.Result15AsN30,2) - Math.Round(target.MeasureResult.MeasureSgResult.Result15AsN30,2);
-                var s15as15sg = (double)Math.Round(sample.MeasureResult.MeasureSgResult.Result15AsN15,2) - Math.Round(target.MeasureResult.MeasureSgResult.Result15AsN15,2);
-                var s15asnsg = (double)Math.Round(sample.MeasureResult.MeasureSgResult.Result15As15,2) - Math.Round(target.MeasureResult.MeasureSgResult.Result15As15,2);
-                var s15as45Sg = (double)Math.Round(sample.MeasureResult.MeasureSgResult.Result15As45,2) - Math.Round(target.MeasureResult.MeasureSgResult.Result15As45,2);
-                var s15as80Sg = (double)Math.Round(sample.MeasureResult.MeasureSgResult.Result15As80,2) - Math.Round(target.MeasureResult.MeasureSgResult.Result15As80,2);
+                var s15as45sg = Math.Round(sample.MeasureResult.MeasureSgResult.Result15AsN45,2) - Math.Round(target.MeasureResult.MeasureSgResult.Result15AsN45,2);
+                var s15as30sg = Math.Round(sample.MeasureResult.MeasureSgResult.Result15AsN30,2) - Math.Round(target.MeasureResult.MeasureSgResult.Result15AsN30,2);
+                var s15as15sg = Math.Round(sample.MeasureResult.MeasureSgResult.Result15AsN15,2) - Math.Round(target.MeasureResult.MeasureSgResult.Result15AsN15,2);
+                var s15asnsg = Math.Round(sample.MeasureResult.MeasureSgResult.Result15As15,2) - Math.Round(target.MeasureResult.MeasureSgResult.Result15As15,2);
+                var s15as45Sg = Math.Round(sample.MeasureResult.MeasureSgResult.Result15As45,2) - Math.Round(target.MeasureResult.MeasureSgResult.Result15As45,2);
+                var s15as80Sg = Math.Round(sample.MeasureResult.MeasureSgResult.Result15As80,2) - Math.Round(target.MeasureResult.MeasureSgResult.Result15As80,2);
                 // This array order is the order GetDsTotal receives the six Sg differences; keep
                 // it aligned with that method.
                 var s15asSg = new double[] { s15as45sg, s15as30sg, s15as15sg, s15asnsg, s15as45Sg, s15as80Sg };
-                var s15asco = (double)Math.Round(sample.MeasureResult.MeasureCoResult,2) - Math.Round(target.MeasureResult.MeasureCoResult,2);
+                var s15asco = Math.Round(sample.MeasureResult.MeasureCoResult,2) - Math.Round(target.MeasureResult.MeasureCoResult,2);
                 var dStotal = TotalColorDifferenceFormula.GetDsTotal(s15asco, s15asSg);
                 var dStotalJudge = tolerance.dsTotal.ColorDiff.Judge(dStotal);
                 // This recomputes the same r15 dEtotal as above, so dse15 stays consistent with
@@ -398,14 +398,14 @@ namespace Multi_angle_spectrophotometer.Tool
             )
             {
                 //dStotal
-                var s15as45sg = (double)Math.Round(sampleColor.MeasureSgResult.Result15AsN45, 2) - Math.Round(targetColor.MeasureSgResult.Result15AsN45, 2);
-                var s15as30sg = (double)Math.Round(sampleColor.MeasureSgResult.Result15AsN30, 2) - Math.Round(targetColor.MeasureSgResult.Result15AsN30, 2);
-                var s15as15sg = (double)Math.Round(sampleColor.MeasureSgResult.Result15AsN15, 2) - Math.Round(targetColor.MeasureSgResult.Result15AsN15, 2);
-                var s15asnsg = (double)Math.Round(sampleColor.MeasureSgResult.Result15As15, 2) - Math.Round(targetColor.MeasureSgResult.Result15As15, 2);
-                var s15as45Sg = (double)Math.Round(sampleColor.MeasureSgResult.Result15As45, 2) - Math.Round(targetColor.MeasureSgResult.Result15As45, 2);
-                var s15as80Sg = (double)Math.Round(sampleColor.MeasureSgResult.Result15As80, 2) - Math.Round(targetColor.MeasureSgResult.Result15As80, 2);
+                var s15as45sg = Math.Round(sampleColor.MeasureSgResult.Result15AsN45, 2) - Math.Round(targetColor.MeasureSgResult.Result15AsN45, 2);
+                var s15as30sg = Math.Round(sampleColor.MeasureSgResult.Result15AsN30, 2) - Math.Round(targetColor.MeasureSgResult.Result15AsN30, 2);
+                var s15as15sg = Math.Round(sampleColor.MeasureSgResult.Result15AsN15, 2) - Math.Round(targetColor.MeasureSgResult.Result15AsN15, 2);
+                var s15asnsg = Math.Round(sampleColor.MeasureSgResult.Result15As15, 2) - Math.Round(targetColor.MeasureSgResult.Result15As15, 2);
+                var s15as45Sg = Math.Round(sampleColor.MeasureSgResult.Result15As45, 2) - Math.Round(targetColor.MeasureSgResult.Result15As45, 2);
+                var s15as80Sg = Math.Round(sampleColor.MeasureSgResult.Result15As80, 2) - Math.Round(targetColor.MeasureSgResult.Result15As80, 2);
                 var s15asSg = new double[] { s15as45sg, s15as30sg, s15as15sg, s15asnsg, s15as45Sg, s15as80Sg };
-                var s15asco = (double)Math.Round(sampleColor.MeasureCoResult, 2) - Math.Round(targetColor.MeasureCoResult, 2);
+                var s15asco = Math.Round(sampleColor.MeasureCoResult, 2) - Math.Round(targetColor.MeasureCoResult, 2);
                 var dStotal = TotalColorDifferenceFormula.GetDsTotal(s15asco, s15asSg);
                 var dStotalJudge = tolerance.dsTotal.ColorDiff.Judge(dStotal);
                 var dEtotal = as15Values.Length == 0 ? double.NaN : TotalColorDifferenceFormula.GetDeTotal(as15Values);
@@ -529,14 +529,14 @@ namespace Multi_angle_spectrophotometer.Tool
             )
             {
                 //dStotal
-                var s15as45sg = (double)Math.Round(sampleColor.MeasureSgResult.Result15AsN45, 2) - Math.Round(targetColor.MeasureSgResult.Result15AsN45, 2);
-                var s15as30sg = (double)Math.Round(sampleColor.MeasureSgResult.Result15AsN30, 2) - Math.Round(targetColor.MeasureSgResult.Result15AsN30, 2);
-                var s15as15sg = (double)Math.Round(sampleColor.MeasureSgResult.Result15AsN15, 2) - Math.Round(targetColor.MeasureSgResult.Result15AsN15, 2);
-                var s15asnsg = (double)Math.Round(sampleColor.MeasureSgResult.Result15As15, 2) - Math.Round(targetColor.MeasureSgResult.Result15As15, 2);
-                var s15as45Sg = (double)Math.Round(sampleColor.MeasureSgResult.Result15As45, 2) - Math.Round(targetColor.MeasureSgResult.Result15As45, 2);
-                var s15as80Sg = (double)Math.Round(sampleColor.MeasureSgResult.Result15As80, 2) - Math.Round(targetColor.MeasureSgResult.Result15As80, 2);
+                var s15as45sg = Math.Round(sampleColor.MeasureSgResult.Result15AsN45, 2) - Math.Round(targetColor.MeasureSgResult.Result15AsN45, 2);
+                var s15as30sg = Math.Round(sampleColor.MeasureSgResult.Result15AsN30, 2) - Math.Round(targetColor.MeasureSgResult.Result15AsN30, 2);
+                var s15as15sg = Math.Round(sampleColor.MeasureSgResult.Result15AsN15, 2) - Math.Round(targetColor.MeasureSgResult.Result15AsN15, 2);
+                var s15asnsg = Math.Round(sampleColor.MeasureSgResult.Result15As15, 2) - Math.Round(targetColor.MeasureSgResult.Result15As15, 2);
+                var s15as45Sg = Math.Round(sampleColor.MeasureSgResult.Result15As45, 2) - Math.Round(targetColor.MeasureSgResult.Result15As45, 2);
+                var s15as80Sg = Math.Round(sampleColor.MeasureSgResult.Result15As80, 2) - Math.Round(targetColor.MeasureSgResult.Result15As80, 2);
                 var s15asSg = new double[] { s15as45sg, s15as30sg, s15as15sg, s15asnsg, s15as45Sg, s15as80Sg };
-                var s15asco = (double)Math.Round(sampleColor.MeasureCoResult, 2) - Math.Round(targetColor.MeasureCoResult, 2);
+                var s15asco = Math.Round(sampleColor.MeasureCoResult, 2) - Math.Round(targetColor.MeasureCoResult, 2);
                 var dStotal = TotalColorDifferenceFormula.GetDsTotal(s15asco, s15asSg);
                 var dStotalJudge = tolerance.dsTotal.ColorDiff.Judge(dStotal);
                 var dEtotal = as15Values.Length == 0 ? double.NaN : TotalColorDifferenceFormula.GetDeTotal(as15Values);
@@ -635,7 +635,7 @@ namespace Multi_angle_spectrophotometer.Tool
             // The 555 shade sort is added to diffDict before formatting, so it goes through
             // Format's "555色调分类" rule and shows as an integer. It uses the upper L/a/b limits of
             // the dE*ab tolerance whatever colorDifference is selected.
-            diffDict.Add("555色调分类", (double)cal.ColorDifferenceFormula.ShadeSort_555((double)tolerance.deab.L.Upper, (double)tolerance.deab.a.Upper, (double)tolerance.deab.b.Upper));
+            diffDict.Add("555色调分类", cal.ColorDifferenceFormula.ShadeSort_555(tolerance.deab.L.Upper, tolerance.deab.a.Upper, tolerance.deab.b.Upper));
             // Metamerism index compares the two 43-point spectra between the main and the MI light
             // source/angle pair.
             diffDict.Add("同色异谱MI",ColorDifferenceFormula.GetMI(lightSource,angle,lightSourceMI,angleMI, cal.TargetCalc.Spectrum43.ToArray(), cal.SampleCalc.Spectrum43.ToArray()));

@@ -26,7 +26,7 @@ namespace Multi_angle_spectrophotometer.Tool
             var target = new Target
             {
                 Name = deviceData.Name,
-                CreateTime = TimeFormat.ToStrTime(DateTimeOffset.FromUnixTimeSeconds((long)deviceData.UnixTime)),
+                CreateTime = TimeFormat.ToStrTime(DateTimeOffset.FromUnixTimeSeconds(deviceData.UnixTime)),
                 MeasureResult = ToMultiangleMeasureResult(deviceData),
             };
             target.SetDeviceInfo(deviceInfo);
@@ -42,7 +42,7 @@ namespace Multi_angle_spectrophotometer.Tool
             var sample = new Sample
             {
                 Name = deviceData.Name,
-                CreateTime = TimeFormat.ToStrTime(DateTimeOffset.FromUnixTimeSeconds((long)deviceData.UnixTime)),
+                CreateTime = TimeFormat.ToStrTime(DateTimeOffset.FromUnixTimeSeconds(deviceData.UnixTime)),
                 MeasureResult = ToMultiangleMeasureResult(deviceData),
                 TargetId = targetId
             };

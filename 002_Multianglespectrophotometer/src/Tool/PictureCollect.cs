@@ -295,28 +295,28 @@ namespace Multi_angle_spectrophotometer.Tool
 
                 foreach (var item in samples)
                 {
-                    float wid = (float)xrectWidth / 2;
-                    float hei = (float)yrectWidth / 2;
+                    float wid = xrectWidth / 2;
+                    float hei = yrectWidth / 2;
 
                     // Maps a* to x and b* to y, with +b* pointing up, so that ±maxV lands on the
                     // square's edges. Example: side 229.1 and maxV 25 put a*=12.5 at 57.3 px right
                     // of centre. Values beyond maxV are drawn outside the square.
-                    float pX = (float)(item.a_ / maxV) * wid + PicX + (float)xrectWidth / 2;
-                    float pY = (float)(-item.b_ / maxV) * hei + PicY + (float)yrectWidth / 2;
+                    float pX = (float)(item.a_ / maxV) * wid + PicX + xrectWidth / 2;
+                    float pY = (float)(-item.b_ / maxV) * hei + PicY + yrectWidth / 2;
                     PointF point = new PointF(pX, pY);
 
                     // The cross arms are 1/20 of the side long and the filled square is 1/40 of
                     // the side, so markers scale with the chart.
-                    float sizeColor = (float)xrectWidth / 20;
-                    float pointSidth = (float)xrectWidth / 40;
-                    g.DrawLine(System.Drawing.Pens.Blue, (float)(pX - sizeColor / 2), (float)pY, (float)(pX + sizeColor / 2), (float)pY);
-                    g.DrawLine(System.Drawing.Pens.Blue, (float)pX, (float)(pY - sizeColor / 2), (float)pX, (float)(pY + sizeColor / 2));
+                    float sizeColor = xrectWidth / 20;
+                    float pointSidth = xrectWidth / 40;
+                    g.DrawLine(System.Drawing.Pens.Blue, pX - sizeColor / 2, pY, pX + sizeColor / 2, pY);
+                    g.DrawLine(System.Drawing.Pens.Blue, pX, pY - sizeColor / 2, pX, pY + sizeColor / 2);
 
-                    g.FillRectangle(Brushes.Red, (float)(pX - pointSidth / 2), (float)(pY - pointSidth / 2), pointSidth, pointSidth);
-                    g.DrawRectangle(System.Drawing.Pens.Blue, (float)(pX - pointSidth / 2), (float)(pY - pointSidth / 2), pointSidth, pointSidth);
+                    g.FillRectangle(Brushes.Red, pX - pointSidth / 2, pY - pointSidth / 2, pointSidth, pointSidth);
+                    g.DrawRectangle(System.Drawing.Pens.Blue, pX - pointSidth / 2, pY - pointSidth / 2, pointSidth, pointSidth);
 
                     float heightValue = 0;
-                    float highVlue = (float)yrectWidth / 2;
+                    float highVlue = yrectWidth / 2;
                     // Converts L into a distance from the top of the bar. Zero is at mid-height,
                     // and ±maxLV is at the top or bottom. Example: bar height 229.1, maxLV 10 and
                     // L=5 gives 114.55 - 57.3 = 57.3 px from the top.
@@ -329,7 +329,7 @@ namespace Multi_angle_spectrophotometer.Tool
                         heightValue = (float)(highVlue + highVlue * (Math.Abs(item.l_) / maxLV));
                     }
 
-                    float leg_size = (float)yrectWidth / 30;
+                    float leg_size = yrectWidth / 30;
                     // The triangle's x position is taken from PicX + xrectWidth + Star - 6. It
                     // does not include xlenth, which the bar uses.
                     PointF aPointF = new PointF(PicX + xrectWidth + Star - 6, PicY + heightValue);
@@ -359,15 +359,15 @@ namespace Multi_angle_spectrophotometer.Tool
 
                 float txt = tolerance.deab.ColorDiff.Upper;
 
-                float wid = (float)xrectWidth / 2;
-                float hei = (float)yrectWidth / 2;
+                float wid = xrectWidth / 2;
+                float hei = yrectWidth / 2;
 
                 // The tolerance box uses the same scale as the samples. The b limits get the
                 // same sign flip as the sample points, so +b* points up.
-                float w1 = (float)(aHight / maxV) * wid + PicX + xrectWidth / 2;
-                float w2 = (float)(aLow / maxV) * wid + PicX + xrectWidth / 2;
-                float h1 = (float)(-bHight / maxV) * hei + PicY + yrectWidth / 2;
-                float h2 = (float)(-bLow / maxV) * hei + PicY + yrectWidth / 2;
+                float w1 = (aHight / maxV) * wid + PicX + xrectWidth / 2;
+                float w2 = (aLow / maxV) * wid + PicX + xrectWidth / 2;
+                float h1 = (-bHight / maxV) * hei + PicY + yrectWidth / 2;
+                float h2 = (-bLow / maxV) * hei + PicY + yrectWidth / 2;
                 g.DrawLine(System.Drawing.Pens.Red, w1, h1, w1, h2);
                 g.DrawLine(System.Drawing.Pens.Red, w1, h2, w2, h2);
                 g.DrawLine(System.Drawing.Pens.Red, w2, h2, w2, h1);

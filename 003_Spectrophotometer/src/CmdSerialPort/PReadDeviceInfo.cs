@@ -66,7 +66,7 @@ namespace Spectrophotometer.CmdSerialPort
       byte[] buf = new byte[SendLength];
       buf[0] = 0xaa;
       buf[1] = 10;
-      buf[2] = (byte)0x00;
+      buf[2] = 0x00;
       buf[SendLength - 2] = 0xff;
       buf[SendLength - 1] = CmdHelper.Sum(buf);
       SendPackages.Add(buf);

@@ -53,7 +53,7 @@ namespace Spectrophotometer.SerialPorts.PCmd.PIrradianceCmd {
                 } else {
                     // Until enough bytes arrive, another request is queued, so one command chains
                     // as many round trips as the struct needs.
-                    InitPackages((byte)(currIndex + (byte)1));
+                    InitPackages((byte)(currIndex + 1));
                 }
             }
         }

@@ -132,7 +132,7 @@ namespace Spectrophotometer.SerialPorts.PCmd.PSensorCmd
             tmpSendData[1] = 0X55;
             BitConverter.GetBytes(SendLength).CopyTo(tmpSendData, 2);
             tmpSendData[4] = 0x05;
-            tmpSendData[5] = (byte)aisle;
+            tmpSendData[5] = aisle;
             BitConverter.GetBytes(pack_index).CopyTo(tmpSendData, 6);
             tmpSendData[SendLength - 2] = 0xFF;
             tmpSendData[SendLength - 1] = CmdHelper.Sum(tmpSendData);
