@@ -321,8 +321,7 @@ namespace Multi_angle_spectrophotometer.Net
                                         }
 
                                         //解析不透明度co
-                                        var coStr = jobj["co"]?.ToObject<float>() ?? float.NaN;
-                                        cloudColor.MeasureCoResult = coStr;
+                                        cloudColor.MeasureCoResult = jobj["co"]?.ToObject<float>() ?? float.NaN;
                                     }
 
                                     //解析各个角度的颜色
@@ -531,8 +530,7 @@ namespace Multi_angle_spectrophotometer.Net
                                         }
 
                                         //解析不透明度co
-                                        var coStr = jobj["co"]?.ToObject<float>() ?? float.NaN;
-                                        color.MeasureCoResult = coStr;
+                                        color.MeasureCoResult = jobj["co"]?.ToObject<float>() ?? float.NaN;
                                     }
                                     //解析各个角度的颜色
                                     var singleAngleColors = jObject["single_angle_colors"] as JArray;

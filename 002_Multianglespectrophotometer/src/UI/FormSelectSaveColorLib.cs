@@ -101,9 +101,7 @@ namespace Multi_angle_spectrophotometer.UI
         //根据是否传了值判断是新增还是编辑
         private DialogResult NavigateToFormCloudColorLib(CloudColorLib lib=null)
         {
-            FormCloudColorLib f = new FormCloudColorLib(lib);
-            var dialogResult = FormShowHelper.ShowDialog(f, FormBorderStyle.FixedDialog);
-            return dialogResult;
+            return FormShowHelper.ShowDialog(new FormCloudColorLib(lib), FormBorderStyle.FixedDialog);
         }
 
         #endregion

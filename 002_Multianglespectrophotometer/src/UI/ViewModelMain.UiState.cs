@@ -484,8 +484,7 @@ namespace Multi_angle_spectrophotometer.UI
         /// </summary>
         private List<Sample> GetSamplesForTarget(Target target)
         {
-            var samples = _samples.Where(v => v.TargetId == target.MeasureResult.Id).ToList();
-            return samples;
+            return _samples.Where(v => v.TargetId == target.MeasureResult.Id).ToList();
         }
 
         /// <summary>

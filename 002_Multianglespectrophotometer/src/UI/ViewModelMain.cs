@@ -186,8 +186,7 @@ namespace Multi_angle_spectrophotometer.UI
                 UpdateAllDataTable(_targets, target, samples);
                 // 更新选中行
                 var matchRow = UiState.TargetDataTable.AsEnumerable().Where(row => row.Field<string>("Id") == target.MeasureResult.Id);
-                var rowIndex = UiState.TargetDataTable.Rows.IndexOf(matchRow.First());
-                UiState.TargetRowSelectedIndex = rowIndex;
+                UiState.TargetRowSelectedIndex = UiState.TargetDataTable.Rows.IndexOf(matchRow.First());
                 // 更新样品选中行
                 if (samples.Count > 0)
                 {
@@ -195,8 +194,7 @@ namespace Multi_angle_spectrophotometer.UI
                     // sample row.
                     var lastSample = samples.Last();
                     var sampleMatchRow = UiState.SampleDataTable.AsEnumerable().Where(row => row.Field<string>("Id") == lastSample.MeasureResult.Id);
-                    var sampleRowIndex = UiState.SampleDataTable.Rows.IndexOf(sampleMatchRow.First());
-                    UiState.SampleRowSelectedIndex = sampleRowIndex;
+                    UiState.SampleRowSelectedIndex = UiState.SampleDataTable.Rows.IndexOf(sampleMatchRow.First());
                 }
                 UpdateChartItems();
                 UpdateColorDiffChartItems();
@@ -479,15 +477,13 @@ namespace Multi_angle_spectrophotometer.UI
             if (target != null)
             {
                 var matchRow = UiState.TargetDataTable.AsEnumerable().Where(row => row.Field<string>("Id") == target.MeasureResult.Id);
-                var rowIndex = UiState.TargetDataTable.Rows.IndexOf(matchRow.First());
-                UiState.TargetRowSelectedIndex = rowIndex;
+                UiState.TargetRowSelectedIndex = UiState.TargetDataTable.Rows.IndexOf(matchRow.First());
             }
             if (samples != null && samples.Count > 0)
             {
                 var sample = samples.Last();
                 var matchRow = UiState.SampleDataTable.AsEnumerable().Where(row => row.Field<string>("Id") == sample.MeasureResult.Id);
-                var rowIndex = UiState.SampleDataTable.Rows.IndexOf(matchRow.First());
-                UiState.SampleRowSelectedIndex = rowIndex;
+                UiState.SampleRowSelectedIndex = UiState.SampleDataTable.Rows.IndexOf(matchRow.First());
             }
             else
             {

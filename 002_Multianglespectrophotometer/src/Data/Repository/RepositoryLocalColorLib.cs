@@ -94,8 +94,7 @@ namespace Multi_angle_spectrophotometer.Data.Repository
         /// </summary>
         public List<LocalColor> GetAll()
         {
-            var list = _colorLib.Colors.Select(v => v.Clone()).ToList();
-            return list;
+            return _colorLib.Colors.Select(v => v.Clone()).ToList();
         }
 
         public void Delete(LocalColor localColor)
