@@ -57,7 +57,7 @@ namespace Spectrophotometer.SerialPorts.PCmd
 
         internal override bool Check(List<byte> buf)
         {
-            return buf.Count >= ReceiveLength && buf[0] == 0x12 && buf[1] == 0x0B && buf[2] == 0x01 && buf[58] == 0xFF;
+            return buf.Count >= ReceiveLength && buf[0] == 0x12 && buf[1] == 0x0B && buf[2] == 0x01 && buf[ReceiveLength - 2] == 0xFF;
         }
 
         internal override void Handle(byte[] buf)
@@ -119,7 +119,7 @@ namespace Spectrophotometer.SerialPorts.PCmd
                     buf[2] = 0x01;
                     BitConverter.GetBytes((short)_sectorIndex).CopyTo(buf, 3);
                     buf[5] = (byte)i;
-                    buf[58] = 0xFF;
+                    buf[SendLength - 2] = 0xFF;
                     return buf;
                 }).ToList();
             // When the range starts past package 0, package 0 is still requested first, and Handle
@@ -132,7 +132,7 @@ namespace Spectrophotometer.SerialPorts.PCmd
                 buf[2] = 0x01;
                 BitConverter.GetBytes((short)_sectorIndex).CopyTo(buf, 3);
                 buf[5] = (byte)0;
-                buf[58] = 0xFF;
+                buf[SendLength - 2] = 0xFF;
                 var list = new List<byte[]>() { buf };
                 list.AddRange(bufs);
                 SendPackages.AddRange(list);

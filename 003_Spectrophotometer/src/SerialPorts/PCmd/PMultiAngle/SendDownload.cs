@@ -38,9 +38,7 @@ namespace Spectrophotometer.SerialPorts.PCmd.PMultiAngle
                 {
                     Array.Copy(buf, i * 50, Data, 7, 50);
                 }
-                // The end marker is written at byte 58, which is the same as SendLength - 2 for
-                // 60-byte packets.
-                Data[58] = 0xff;
+                Data[SendLength - 2] = 0xff;
                 Data[SendLength - 1] = CmdHelper.Sum(Data);
                 this.SendPackages.Add(Data);
             }

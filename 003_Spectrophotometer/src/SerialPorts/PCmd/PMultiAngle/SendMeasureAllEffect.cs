@@ -34,7 +34,7 @@ namespace Spectrophotometer.SerialPorts.PCmd.PMultiAngle
         {
             // Check matches on header and end marker, not on the command byte, because the reply
             // code differs from the request.
-            return buf.Count >= this.ReceiveLength && buf[0] == 0xbb && buf[1] == 0x01 && buf[58] == 0xff;
+            return buf.Count >= this.ReceiveLength && buf[0] == 0xbb && buf[1] == 0x01 && buf[ReceiveLength - 2] == 0xff;
         }
 
         /// <summary>

@@ -33,7 +33,7 @@ namespace Spectrophotometer.SerialPorts.PCmd.PMultiAngle
 
         internal override bool Check(List<byte> buf)
         {
-            return buf.Count >= this.ReceiveLength && buf[0] == 0xbb && buf[1] == 0x01 && buf[58] == 0xff;
+            return buf.Count >= this.ReceiveLength && buf[0] == 0xbb && buf[1] == 0x01 && buf[ReceiveLength - 2] == 0xff;
         }
 
         /// <summary>
