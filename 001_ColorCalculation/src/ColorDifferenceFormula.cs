@@ -151,25 +151,25 @@ namespace ColorCalculation
 
             //定义 Target 颜色参数
             double L1 = targetL;
-            double newStd1 = (1d + G) * targetA;
+            double a1 = (1d + G) * targetA;
             double b1 = targetB;
-            double C1 = Math.Sqrt(newStd1 * newStd1 + b1 * b1);
+            double C1 = Math.Sqrt(a1 * a1 + b1 * b1);
             double hue1;
             // The axis cases are handled first because Math.Atan would divide by a zero a'. When
             // both a' and b are 0 the hue is 0.
-            if (newStd1 == 0 && b1 > 0)
+            if (a1 == 0 && b1 > 0)
             {
                 hue1 = 90;
             }
-            else if (newStd1 == 0 && b1 < 0)
+            else if (a1 == 0 && b1 < 0)
             {
                 hue1 = 270;
             }
-            else if (newStd1 >= 0 && b1 == 0)
+            else if (a1 >= 0 && b1 == 0)
             {
                 hue1 = 0;
             }
-            else if (newStd1 < 0 && b1 == 0)
+            else if (a1 < 0 && b1 == 0)
             {
                 hue1 = 180;
             }
@@ -178,11 +178,11 @@ namespace ColorCalculation
                 // Math.Atan only returns -90..90 degrees. Adding 180 for negative a', or 360 for
                 // the fourth quadrant, maps the hue to 0..360. For example, a' = -1 and b = -1
                 // gives 45 + 180 = 225.
-                hue1 = Math.Atan(b1 / newStd1);
+                hue1 = Math.Atan(b1 / a1);
                 hue1 = hue1 * 180.0 / 3.141592654;
-                if (!(newStd1 > 0 && b1 > 0))
+                if (!(a1 > 0 && b1 > 0))
                 {
-                    if (newStd1 < 0)
+                    if (a1 < 0)
                     {
                         hue1 = 180 + hue1;
                     }
@@ -194,33 +194,33 @@ namespace ColorCalculation
             }
             //定义 Sample 颜色参数
             double L2 = sampleL;
-            double newStd2 = (1 + G) * sampleA;
+            double a2 = (1 + G) * sampleA;
             double b2 = sampleB;
-            double C2 = Math.Sqrt(newStd2 * newStd2 + b2 * b2);
+            double C2 = Math.Sqrt(a2 * a2 + b2 * b2);
             double hue2;
-            if (newStd2 == 0 && b2 > 0)
+            if (a2 == 0 && b2 > 0)
             {
                 hue2 = 90;
             }
-            else if (newStd2 == 0 && b2 < 0)
+            else if (a2 == 0 && b2 < 0)
             {
                 hue2 = 270;
             }
-            else if (newStd2 >= 0 && b2 == 0)
+            else if (a2 >= 0 && b2 == 0)
             {
                 hue2 = 0;
             }
-            else if (newStd2 < 0 && b2 == 0)
+            else if (a2 < 0 && b2 == 0)
             {
                 hue2 = 180;
             }
             else
             {
-                hue2 = Math.Atan(b2 / newStd2);
+                hue2 = Math.Atan(b2 / a2);
                 hue2 = hue2 * 180.0 / 3.141592654;
-                if (!(newStd2 > 0 && b2 > 0))
+                if (!(a2 > 0 && b2 > 0))
                 {
-                    if (newStd2 < 0)
+                    if (a2 < 0)
                     {
                         hue2 = 180 + hue2;
                     }
@@ -238,8 +238,8 @@ namespace ColorCalculation
             if (Math.Abs(_hue) > 180)
                 _hue -= Math.Sign(_hue) * 360;
             double Hdelta = 2 * Math.Sqrt(C2 * C1) * Math.Sin(_hue / 2 * (3.141592654 / 180.0));
-            double H = Math.Sqrt(2 * (C1 * C2 - newStd1 * newStd2 - b1 * b2));
-            if (newStd2 * b1 <= newStd1 * b2)
+            double H = Math.Sqrt(2 * (C1 * C2 - a1 * a2 - b1 * b2));
+            if (a2 * b1 <= a1 * b2)
             {
                 H = -H;
             }
@@ -371,41 +371,41 @@ namespace ColorCalculation
             // Each axis is graded by how many tolerances its difference spans, from 0 to 4. A zero
             // tolerance with a nonzero difference gives infinity, which grades as 4. A 0/0 gives
             // NaN, which fails every comparison and grades as 0.
-            double dTmpL = Math.Abs(dL / tolerance_dL);//通过许差得出一个系数
+            double ratio = Math.Abs(dL / tolerance_dL);//通过许差得出一个系数
             double nLevel_L;//通过公式得出对应的色差等级
-            if (dTmpL > 4)
+            if (ratio > 4)
                 nLevel_L = 4;
-            else if (dTmpL > 3)
+            else if (ratio > 3)
                 nLevel_L = 3;
-            else if (dTmpL > 2)
+            else if (ratio > 2)
                 nLevel_L = 2;
-            else if (dTmpL > 1)
+            else if (ratio > 1)
                 nLevel_L = 1;
             else
                 nLevel_L = 0;
 
-            dTmpL = Math.Abs(da / tolerance_da);//通过许差得出一个系数
+            ratio = Math.Abs(da / tolerance_da);//通过许差得出一个系数
             double nLevel_a;//通过公式得出对应的色差等级
-            if (dTmpL > 4)
+            if (ratio > 4)
                 nLevel_a = 4;
-            else if (dTmpL > 3)
+            else if (ratio > 3)
                 nLevel_a = 3;
-            else if (dTmpL > 2)
+            else if (ratio > 2)
                 nLevel_a = 2;
-            else if (dTmpL > 1)
+            else if (ratio > 1)
                 nLevel_a = 1;
             else
                 nLevel_a = 0;
 
-            dTmpL = Math.Abs(db / tolerance_db);//通过许差得出一个系数
+            ratio = Math.Abs(db / tolerance_db);//通过许差得出一个系数
             double nLevel_b;//通过公式得出对应的色差等级
-            if (dTmpL > 4)
+            if (ratio > 4)
                 nLevel_b = 4;
-            else if (dTmpL > 3)
+            else if (ratio > 3)
                 nLevel_b = 3;
-            else if (dTmpL > 2)
+            else if (ratio > 2)
                 nLevel_b = 2;
-            else if (dTmpL > 1)
+            else if (ratio > 1)
                 nLevel_b = 1;
             else
                 nLevel_b = 0;

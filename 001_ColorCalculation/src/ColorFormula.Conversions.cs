@@ -545,9 +545,9 @@ namespace ColorCalculation
 		public void GetEBC_xz(float[] spectrum, out double EBC_x, out double EBC_z)
 		{
 			// This method always computes under B/2°, whatever this instance is configured with.
-			ColorFormula X_10_B = new ColorFormula(EnumLightSource.B, EnumAngle.TwoDegree);
-			X_10_B.GetSpectrum2XYZ(spectrum, out double X, out double Y, out double Z);
-			X_10_B.GetXYZ2Lower_xy(X, Y, Z, out double x, out double y);
+			ColorFormula X_2_B = new ColorFormula(EnumLightSource.B, EnumAngle.TwoDegree);
+			X_2_B.GetSpectrum2XYZ(spectrum, out double X, out double Y, out double Z);
+			X_2_B.GetXYZ2Lower_xy(X, Y, Z, out double x, out double y);
 
 			EBC_x = 2207.82235975516 * x * x * x - 2371.17559396565 * x * x + 941.333536922021 * x - 133.824511718351;
 			EBC_x = EBC_x < 0 ? 0 : (EBC_x > 30 ? 30 : EBC_x);
@@ -565,9 +565,9 @@ namespace ColorCalculation
 		{
 			// This method always uses D65 but keeps this instance's observer. The white-point
 			// constants below are D65 chromaticities for each observer.
-			ColorFormula X_10_D65 = new ColorFormula(EnumLightSource.D65, angle);
-			X_10_D65.GetSpectrum2XYZ(spectrum, out double X, out double Y, out double Z);
-			X_10_D65.GetXYZ2Lower_xy(X, Y, Z, out double x, out double y);
+			ColorFormula X_D65 = new ColorFormula(EnumLightSource.D65, angle);
+			X_D65.GetSpectrum2XYZ(spectrum, out double X, out double Y, out double Z);
+			X_D65.GetXYZ2Lower_xy(X, Y, Z, out double x, out double y);
 
 			if (angle == EnumAngle.TwoDegree)
 			{
@@ -712,9 +712,9 @@ namespace ColorCalculation
 		/// </summary>
 		public double GetWI_CIE(float[] spectrum)
 		{
-			ColorFormula X_10_D65 = new ColorFormula(EnumLightSource.D65, angle);
-			X_10_D65.GetSpectrum2XYZ(spectrum, out double X, out double Y, out double Z);
-			X_10_D65.GetXYZ2Lower_xy(X, Y, Z, out double x, out double y);
+			ColorFormula X_D65 = new ColorFormula(EnumLightSource.D65, angle);
+			X_D65.GetSpectrum2XYZ(spectrum, out double X, out double Y, out double Z);
+			X_D65.GetXYZ2Lower_xy(X, Y, Z, out double x, out double y);
 			double xn = angle == EnumAngle.TwoDegree ? 0.3127f : 0.3138f;
 			double yn = angle == EnumAngle.TwoDegree ? 0.329f : 0.331f;
 			return Y + 800 * (xn - x) + 1700 * (yn - y);
@@ -784,8 +784,8 @@ namespace ColorCalculation
 		public double GetWI_E313_1973(float[] spectrum)
 		{
 			// This method always uses illuminant C with the 2° observer.
-			ColorFormula X_10_C = new ColorFormula(EnumLightSource.C, EnumAngle.TwoDegree);
-			X_10_C.GetSpectrum2XYZ(spectrum, out double X, out double Y, out double Z);
+			ColorFormula X_2_C = new ColorFormula(EnumLightSource.C, EnumAngle.TwoDegree);
+			X_2_C.GetSpectrum2XYZ(spectrum, out double X, out double Y, out double Z);
 			return 3.388f * Z - 3 * Y;
 		}
 
@@ -864,9 +864,9 @@ namespace ColorCalculation
 		/// </summary>
 		public double GetWI_Wtb(float[] spectrum)
 		{
-			ColorFormula X_10_D65 = new ColorFormula(EnumLightSource.D65, angle);
-			X_10_D65.GetSpectrum2XYZ(spectrum, out double X, out double Y, out double Z);
-			X_10_D65.GetXYZ2Lower_xy(X, Y, Z, out double x, out double y);
+			ColorFormula X_D65 = new ColorFormula(EnumLightSource.D65, angle);
+			X_D65.GetSpectrum2XYZ(spectrum, out double X, out double Y, out double Z);
+			X_D65.GetXYZ2Lower_xy(X, Y, Z, out double x, out double y);
 
 			double xn = angle == EnumAngle.TwoDegree ? 0.3127f : 0.3138f;
 			double yn = angle == EnumAngle.TwoDegree ? 0.329f : 0.331f;
@@ -896,9 +896,9 @@ namespace ColorCalculation
 		/// </summary>
 		public double GetWI_Wty(float[] spectrum)
 		{
-			ColorFormula X_10_D65 = new ColorFormula(EnumLightSource.D65, angle);
-			X_10_D65.GetSpectrum2XYZ(spectrum, out double X, out double Y, out double Z);
-			X_10_D65.GetXYZ2Lower_xy(X, Y, Z, out double x, out double y);
+			ColorFormula X_D65 = new ColorFormula(EnumLightSource.D65, angle);
+			X_D65.GetSpectrum2XYZ(spectrum, out double X, out double Y, out double Z);
+			X_D65.GetXYZ2Lower_xy(X, Y, Z, out double x, out double y);
 
 			double xn = angle == EnumAngle.TwoDegree ? 0.3127f : 0.3138f;
 			double yn = angle == EnumAngle.TwoDegree ? 0.329f : 0.331f;
@@ -917,11 +917,11 @@ namespace ColorCalculation
 		{
 			// A new instance with the same settings is used for both spectra so that the two Lab
 			// values are directly comparable.
-			ColorFormula X_10_D65 = new ColorFormula(lightSource, angle);
-			X_10_D65.GetSpectrum2XYZ(standard_Spectrum, out double X, out double Y, out double Z);
-			X_10_D65.GetXYZ2LABCH(X, Y, Z, out double L_s, out double a_s, out double b_s, out double C_s, out double H_s);
-			X_10_D65.GetSpectrum2XYZ(sample_Spectrum, out double X_f, out double Y_f, out double Z_f);
-			X_10_D65.GetXYZ2LABCH(X_f, Y_f, Z_f, out double L_f, out double a_f, out double b_f, out double C_f, out double H_f);
+			ColorFormula formula = new ColorFormula(lightSource, angle);
+			formula.GetSpectrum2XYZ(standard_Spectrum, out double X, out double Y, out double Z);
+			formula.GetXYZ2LABCH(X, Y, Z, out double L_s, out double a_s, out double b_s, out double C_s, out double H_s);
+			formula.GetSpectrum2XYZ(sample_Spectrum, out double X_f, out double Y_f, out double Z_f);
+			formula.GetXYZ2LABCH(X_f, Y_f, Z_f, out double L_f, out double a_f, out double b_f, out double C_f, out double H_f);
 			return Math.Sqrt(Math.Pow(dL - (L_f - L_s), 2) + Math.Pow(da - (a_f - a_s), 2) + Math.Pow(db - (b_f - b_s), 2));
 		}
 	}

@@ -81,17 +81,17 @@ namespace Multi_angle_spectrophotometer.Tool
             // The Lab, Luv, Hunter and Munsell values are all derived from the same XYZ, so they
             // stay consistent with each other.
             _colorFormula.GetXYZ2LABCH(X, Y, Z, out double L, out double A, out double labB, out double C, out double HAB);
-            _colorFormula.GetXYZ2Lower_xy(X, Y, Z, out double x, out double xy);
-            _colorFormula.GetXYZ2LUV(X, Y, Z, out double u1, out double u, out double v, out double up, out double vp);
+            _colorFormula.GetXYZ2Lower_xy(X, Y, Z, out double x, out double y);
+            _colorFormula.GetXYZ2LUV(X, Y, Z, out double _, out double u, out double v, out double up, out double vp);
             _colorFormula.GetXYZ2HunterLAB(X, Y, Z, out double hL, out double ha, out double hb);
-            ColorFormula.GetYxyToMSE_HVC(Y, x, xy, out double mseV, out double mseC, out double mseH, out int mseHS);
+            ColorFormula.GetYxyToMSE_HVC(Y, x, y, out double mseV, out double mseC, out double mseH, out int mseHS);
             _colorFormula.GetRGB2HSB_HSL(R, G, B, out float HSB_H, out float HSB_S, out float HSB_B, out float HSL_H, out float HSL_L, out float HSL_S);
             ColorFormula.GetBrightnessFactor(Y, out double brightness_factor);
             return new Dictionary<string, double> {
                 {"R",R },{"G",G },{"B",B },
                 {"X",Math.Round(X, 2) },{"Y",Math.Round(Y, 2) },{"Z",Math.Round(Z, 2) },
                 {"L*",Math.Round(L, 2)},{"a*",Math.Round(A, 2) },{"b*",Math.Round(labB, 2) },{"C*",Math.Round(C, 2)},{"h",Math.Round(HAB, 2) },
-                {"lowX",x },{"lowY",xy},
+                {"lowX",x },{"lowY",y},
                 {"u*",u},{"v*",v},
                 {"u'",up},{"v'",vp},
                 {"L(Hunter)",hL},{"a(Hunter)",ha},{"b(Hunter)",hb},
@@ -108,7 +108,7 @@ namespace Multi_angle_spectrophotometer.Tool
         private Dictionary<string, double> ToWhitenessDictionary()
         {
             _colorFormula.GetSpectrum2XYZ(Spectrum43, out double X, out double Y, out double Z);
-            _colorFormula.GetXYZ2Lower_xy(X, Y, Z, out double x, out double xy);
+            _colorFormula.GetXYZ2Lower_xy(X, Y, Z, out double x, out double y);
             _colorFormula.GetXYZ2HunterLAB(X, Y, Z, out double hL, out double ha, out double hb);
             // The Hunter whiteness call takes floats, so X, Y and Z lose precision before that
             // formula runs.
@@ -121,7 +121,7 @@ namespace Multi_angle_spectrophotometer.Tool
             double wi_taube = _colorFormula.GetWI_Taube(Z, Y);
             double wi_berger = _colorFormula.GetWI_Berger(X, Y, Z);
             double wi_e313_1973 = _colorFormula.GetWI_E313_1973(Spectrum43);
-            double wi_gbt17644 = _colorFormula.GetWI_GBT17644(Y, x, xy);
+            double wi_gbt17644 = _colorFormula.GetWI_GBT17644(Y, x, y);
             float r457 = ColorFormula.Brightness_BISO_2470(Spectrum43);
             double tint_cie = _colorFormula.GetTint_CIE(Spectrum43);
             double tint_ganz = _colorFormula.GetTint_Ganz(Spectrum43);
@@ -132,9 +132,9 @@ namespace Multi_angle_spectrophotometer.Tool
             // failure sets all three to NaN, so one bad input also hides the other two results.
             try
             {
-                wi_aatcc = _colorFormula.GetWI_AATCC(Y, x, xy);
-                wi_e313_1996 = _colorFormula.GetWI_E313_1996_98_10_05_2010(Y, x, xy);
-                tint_e313 = _colorFormula.GetTint_E313(Y, x, xy);
+                wi_aatcc = _colorFormula.GetWI_AATCC(Y, x, y);
+                wi_e313_1996 = _colorFormula.GetWI_E313_1996_98_10_05_2010(Y, x, y);
+                tint_e313 = _colorFormula.GetTint_E313(Y, x, y);
             }
             catch (ArgumentException)
             {
