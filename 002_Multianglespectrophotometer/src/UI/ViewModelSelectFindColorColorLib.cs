@@ -67,18 +67,18 @@ namespace Multi_angle_spectrophotometer.UI
             // An out parameter cannot be carried across an await, so each fetch returns its error
             // text and its list together in an anonymous object.
             var taskMy = Task.Run(() => new {
-                json = CloudColorApi.GetCloudColorLibList(out var libs, true),
+                error = CloudColorApi.GetCloudColorLibList(out var libs, true),
                 libs
             });
           
-            var rslt = await taskMy;
-            var (json, privateLibs) = (rslt.json, rslt.libs);
+            var result = await taskMy;
+            var (error, privateLibs) = (result.error, result.libs);
 
             // A non-empty return is treated as error text and shown through MessageAction. Both
             // tables and both stored lists then keep their earlier contents.
-            if (!string.IsNullOrEmpty(json))
+            if (!string.IsNullOrEmpty(error))
             {
-                MessageAction?.Invoke(json);
+                MessageAction?.Invoke(error);
                 CloseLoading();
                 return;
             }
@@ -87,15 +87,15 @@ namespace Multi_angle_spectrophotometer.UI
             // by passing false as the second argument.
             var taskCollection = Task.Run(() => new
             {
-                json = CloudColorApi.GetCloudColorLibList(out var libs,false),
+                error = CloudColorApi.GetCloudColorLibList(out var libs,false),
                 libs
             });
-            rslt = await taskCollection;
-            var (json2, colorLibs) = (rslt.json, rslt.libs);
+            result = await taskCollection;
+            var (collectionError, colorLibs) = (result.error, result.libs);
 
-            if (!string.IsNullOrEmpty(json2))
+            if (!string.IsNullOrEmpty(collectionError))
             {
-                MessageAction?.Invoke(json2);
+                MessageAction?.Invoke(collectionError);
                 CloseLoading();
                 return;
             }

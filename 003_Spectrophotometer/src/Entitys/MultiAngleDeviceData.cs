@@ -106,10 +106,10 @@ namespace Spectrophotometer.Entitys {
             List<byte> buf = new List<byte> { State, LightSourceAndAngle, AngleUsed15, AngleUsed45, EffectUsed, Reserved };
             // A null name is written as 18 zero bytes; longer UTF-8 names are cut at 18 bytes,
             // which may split a character.
-            byte[] buf18 = Encoding.UTF8.GetBytes(Name ?? string.Empty);
-            byte[] nns = new byte[18];
-            Array.Copy(buf18, 0, nns, 0, buf18.Length > nns.Length ? nns.Length : buf18.Length);
-            buf.AddRange(nns);
+            byte[] nameBytes = Encoding.UTF8.GetBytes(Name ?? string.Empty);
+            byte[] nameField = new byte[18];
+            Array.Copy(nameBytes, 0, nameField, 0, nameBytes.Length > nameField.Length ? nameField.Length : nameBytes.Length);
+            buf.AddRange(nameField);
             //单角度与双角度的15°反射光谱
             Array.ForEach(L_15as, x => buf.AddRange(BitConverter.GetBytes(x)));
             Array.ForEach(a_15as, x => buf.AddRange(BitConverter.GetBytes(x)));

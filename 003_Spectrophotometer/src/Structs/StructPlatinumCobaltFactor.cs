@@ -13,24 +13,24 @@ namespace Spectrophotometer.Structs
     /// 标志位
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private byte flag0;
+    private byte _flag1;
 
     public byte flag1
     {
-      get { return flag0; }
-      set { flag0 = value; }
+      get { return _flag1; }
+      set { _flag1 = value; }
     }
 
     /// <summary>
     /// 标志位2
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private byte flag3;
+    private byte _flag2;
 
     public byte flag2
     {
-      get { return flag3; }
-      set { flag3 = value; }
+      get { return _flag2; }
+      set { _flag2 = value; }
     }
 
     /// <summary>

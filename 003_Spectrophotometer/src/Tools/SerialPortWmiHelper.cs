@@ -27,16 +27,16 @@ namespace Spectrophotometer.Tools
         var item = share["Caption"];
         if (item != null)
         {
-          string item1 = item.ToString();
-          int caption_index = item1.LastIndexOf("(COM");
+          string caption = item.ToString();
+          int caption_index = caption.LastIndexOf("(COM");
           if (caption_index != -1)
           {
-            int split_index = item1.LastIndexOf(")");
+            int split_index = caption.LastIndexOf(")");
             if (split_index != -1)
             {
               // Takes the text between the last "(COM" and the last ")", without the brackets; for
               // "USB Serial (COM3)" this gives "COM3".
-              string deviceName = item1.Substring(caption_index + 1, split_index - caption_index - 1);
+              string deviceName = caption.Substring(caption_index + 1, split_index - caption_index - 1);
               if (!existingPorts.Contains(deviceName))
               {
                 existingPorts.Insert(0, deviceName);
@@ -71,14 +71,14 @@ namespace Spectrophotometer.Tools
       var item = instance["Caption"];
       if (item != null)
       {
-        string item1 = item.ToString();
-        int caption_index = item1.LastIndexOf("(COM");
+        string caption = item.ToString();
+        int caption_index = caption.LastIndexOf("(COM");
         if (caption_index != -1)
         {
-          int split_index = item1.LastIndexOf(")");
+          int split_index = caption.LastIndexOf(")");
           if (split_index != -1)
           {
-            string deviceName = item1.Substring(caption_index + 1, split_index - caption_index - 1);
+            string deviceName = caption.Substring(caption_index + 1, split_index - caption_index - 1);
             // Skips names already listed, so a port is reported once even if several PnP entities
             // carry the same COM name.
             if (!existingPorts.Contains(deviceName))
@@ -97,14 +97,14 @@ namespace Spectrophotometer.Tools
       var item = instance["Caption"];
       if (item != null)
       {
-        string item1 = item.ToString();
-        int caption_index = item1.LastIndexOf("(COM");
+        string caption = item.ToString();
+        int caption_index = caption.LastIndexOf("(COM");
         if (caption_index != -1)
         {
-          int split_index = item1.LastIndexOf(")");
+          int split_index = caption.LastIndexOf(")");
           if (split_index != -1)
           {
-            string deviceName = item1.Substring(caption_index + 1, split_index - caption_index - 1);
+            string deviceName = caption.Substring(caption_index + 1, split_index - caption_index - 1);
             // Only ports that are in the list are reported as removed, so a removal event for an
             // unknown name is ignored.
             if (existingPorts.Contains(deviceName))
