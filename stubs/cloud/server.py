@@ -69,9 +69,8 @@ Objects:
            device_alias, lab_light_source, lab_angle, remark, effect (only when posted),
            single_angle_colors) plus uid, created_at, updated_at and "angle" (see below).
   Times are UTC without zone, "yyyy-MM-dd HH:mm:ss" (CloudColorApi adds the local offset itself).
-  "angle": the client posts the observer as "lab_angle" but reads "angle" (app-core.md §7 g).
-  This stand-in returns both (one line in color_out), the mend in the fewest lines; CloudColorApi's
-  two reads stay as they are.
+  "angle": the client posts the observer as "lab_angle" but reads "angle".
+  This stand-in returns both (one line in color_out); CloudColorApi's two reads stay as they are.
 
 Near colours (nearbyColors): ranked by the mean CIE 1976 ΔE*ab over the measurement modes that the
 query and the stored colour both hold. Lab is computed here from the spectra (reflectance in %,

@@ -49,7 +49,7 @@ namespace Tests.App
             var library = RepositoryLocalColorLib.Instance;
             library.Init(null);
             // A measured standard as 数据保存至本地 stores it: rising reflectance, so a* and b*
-            // depend on the light source kept with it (A, whose zero used to be dropped).
+            // depend on the light source kept with it (A, whose enum value is zero).
             var spectrum = new SpectrumData { WaveStart = 360, WaveInterval = 10, WaveCount = 43, Spectrums = Enumerable.Range(0, 43).Select(i => 10f + i * 1.5f).ToList() };
             var target = new Target { Name = "kept", MeasureResult = new MultiangleMeasureResult { MeasureCoResult = 0, Spectrums = { [EnumColorAngle.Angle_45_45] = spectrum } } };
             var color = target.ToLocalColor(EnumLightSource.A, EnumAngle.TenDegree);

@@ -9,7 +9,7 @@ using Globalization;
 namespace Multi_angle_spectrophotometer.UI
 {
     /// <summary>
-    ///     MainForm.cs 的视图模型
+    ///     FormMain.cs 的视图模型
     /// </summary>
     public partial class ViewModelMain
     {
