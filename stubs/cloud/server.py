@@ -247,7 +247,7 @@ def public_view(record):
 
 def color_out(color):
     out = public_view(color)
-    out["angle"] = color.get("lab_angle", 10)  # the client reads "angle" (app-core.md §7 g)
+    out["angle"] = color.get("lab_angle", 10)  # the client reads "angle"
     return out
 
 
