@@ -166,6 +166,38 @@ namespace Tests.App
         }
 
         [Fact]
+        public async Task AverageOfReadingsAndDeletingTheLastSelectsTheOneBefore()
+        {
+            using (var simulator = new Simulator("--reflectance 40 --noise 1"))
+            {
+                NewMain();
+                var average = new ViewModelAverageMeasure { MessageAction = (content, title, buttons, delay) => { lock (messages) messages.Add(content); } };
+                try
+                {
+                    await Device.Connect(simulator.Port);
+                    for (var count = 1; count <= 2; count++)
+                    {
+                        average.Measure();
+                        await Until(() => average.UiState.MeasureRecordsDataTable?.Rows.Count == 12 * count);
+                    }
+                    // The second reading's first row is selected; deleting it selects the first reading.
+                    Assert.Equal(12, average.UiState.MeasureRecordsRowSelectedIndex);
+                    average.Delete();
+                    Assert.Equal(12, average.UiState.MeasureRecordsDataTable.Rows.Count);
+                    Assert.Equal(0, average.UiState.MeasureRecordsRowSelectedIndex);
+                    average.Delete();
+                    Assert.Equal(0, average.UiState.MeasureRecordsDataTable.Rows.Count);
+                    Assert.Null(average.UiState.AverageTarget);
+                    Assert.Empty(messages);
+                }
+                finally
+                {
+                    Device.Disconnect();
+                }
+            }
+        }
+
+        [Fact]
         public async Task SampleShowsTheColourDifferenceOfTheChosenFormulaAndItsVerdict()
         {
             using (var standard = new Simulator("--reflectance 40 --noise 0"))

@@ -151,8 +151,8 @@ namespace Multi_angle_spectrophotometer.UI
             else
             {
                 // Otherwise the reading before the removed one is selected; when the removed
-                // reading was at position 0 or 1 the selection is left unchanged.
-                if (removedIndex - 1 > 0)
+                // reading was the first one the selection is left unchanged.
+                if (removedIndex - 1 >= 0)
                 {
                     int targetIndex = removedIndex - 1;
                     var rows = UiState.MeasureRecordsDataTable.AsEnumerable().Where(row => row.Field<string>("Id") == _targets[targetIndex].MeasureResult.Id);
