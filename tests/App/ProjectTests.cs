@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -10,8 +11,8 @@ using Xunit;
 
 namespace Tests.App
 {
-    // 文件▸保存/另存为/打开 through the main view model. Its results read the settings and go through
-    // ToMultiLanguage, so it runs with the language tests.
+    // 文件▸保存/另存为/打开 and the project tree through the main view model. Its results read the
+    // settings and go through ToMultiLanguage, so it runs with the language tests.
     [Collection("GlobalLanguage")]
     public class ProjectTests
     {
@@ -107,6 +108,22 @@ namespace Tests.App
                 File.Delete(path);
                 File.Delete(fresh);
             }
+        }
+
+        [Fact]
+        public void SampleChosenInTheTreeShowsOnlyItsStandardsSamples()
+        {
+            var viewModel = NewViewModel(new List<string>());
+            viewModel.AddTargetMeasureResult(Flat(50));
+            viewModel.AddSampleMeasureResult(Flat(40));
+            viewModel.AddTargetMeasureResult(Flat(60));
+            viewModel.AddSampleMeasureResult(Flat(55));
+            var first = viewModel.UiState.SelectItem.Targets[0];
+            var sample = viewModel.UiState.SelectItem.Samples.Single(s => s.TargetId == first.MeasureResult.Id);
+            viewModel.ChangeSelectTreeItem(viewModel.UiState.TreeItems.Single(t => t.Id == sample.MeasureResult.Id));
+            // The standard's rows, then its one sample's.
+            Assert.Equal(new[] { first.MeasureResult.Id, sample.MeasureResult.Id },
+                viewModel.UiState.SampleDataTable.AsEnumerable().Select(row => row.Field<string>("Id")).Distinct());
         }
     }
 }

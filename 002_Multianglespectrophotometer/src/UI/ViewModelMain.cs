@@ -215,7 +215,7 @@ namespace Multi_angle_spectrophotometer.UI
                 UiState.SelectItem = UiState.Items.Find(v => v.Id == itemTreeItem.Id);
                 var target = _targets.Find(v => v.MeasureResult.Id == targetTreeItem.Id);
                 var sample = _samples.Find(v => v.MeasureResult.Id == treeItem.Id);
-                UpdateAllDataTable(_targets, target, _samples);
+                UpdateAllDataTable(_targets, target, GetSamplesForTarget(target));
                 var matchRow1 = UiState.TargetDataTable.AsEnumerable().Where(row => row.Field<string>("Id") == target.MeasureResult.Id);
                 var rowIndex1 = UiState.TargetDataTable.Rows.IndexOf(matchRow1.First());
                 var matchRow2 = UiState.SampleDataTable.AsEnumerable().Where(row => row.Field<string>("Id") == sample.MeasureResult.Id);
