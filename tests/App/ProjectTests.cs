@@ -102,6 +102,12 @@ namespace Tests.App
                 Save(viewModel, messages, path);
                 viewModel.ModifySampleRemark("re-measured");
                 Assert.True(viewModel.UiState.Project.IsNeedSave);
+
+                // A file that is no project is reported, and the loading it showed is closed.
+                File.WriteAllText(path, "not a project");
+                viewModel.OpenProject(path);
+                Await(() => messages.Last().StartsWith("打开失败"));
+                Assert.False(viewModel.UiState.Loading.Value.isLoading);
             }
             finally
             {

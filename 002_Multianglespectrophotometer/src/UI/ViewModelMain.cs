@@ -365,6 +365,7 @@ namespace Multi_angle_spectrophotometer.UI
                 }
                 catch (Exception exception)
                 {
+                    CloseLoading();
                     return exception.Message;
                 }
             });
