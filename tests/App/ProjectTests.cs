@@ -54,9 +54,23 @@ namespace Tests.App
             var messages = new List<string>();
             var viewModel = NewViewModel(messages);
             viewModel.OpenProject(path);
-            Await(() => viewModel.UiState.Project.SavePath == path || messages.Count > 0);
+            // The project is shown before OpenProject closes the file, which a save to it then needs.
+            Await(() => (viewModel.UiState.Project.SavePath == path && IsClosed(path)) || messages.Count > 0);
             Assert.Empty(messages);
             return viewModel;
+        }
+
+        private static bool IsClosed(string path)
+        {
+            try
+            {
+                using (File.Open(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                    return true;
+            }
+            catch (IOException)
+            {
+                return false;
+            }
         }
 
         private static string Rows(Item item) => string.Join("\n",
