@@ -170,8 +170,7 @@ namespace Tests.App
         {
             using (var simulator = new Simulator("--reflectance 40 --noise 1"))
             {
-                NewMain();
-                var average = new ViewModelAverageMeasure { MessageAction = (content, title, buttons, delay) => { lock (messages) messages.Add(content); } };
+                var average = new ViewModelAverageMeasure { MessageAction = NewMain().MessageAction };
                 try
                 {
                     await Device.Connect(simulator.Port);
